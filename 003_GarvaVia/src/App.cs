@@ -1,6 +1,5 @@
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using GarvaVia.Model;
-using GarvaVia.Repository;
 using GarvaVia.Resources;
 
 namespace GarvaVia

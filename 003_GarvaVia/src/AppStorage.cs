@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using SQLite;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using GarvaVia.Resources;
 
 namespace GarvaVia

@@ -6,7 +6,7 @@ using System.Net.Http.Headers;
 using Keen.Core;
 using GarvaVia.Resources;
 using GarvaVia.ViewModel;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace GarvaVia
 {

@@ -1,7 +1,6 @@
 using GalaSoft.MvvmLight.Messaging;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using GarvaVia.DAL;
-using GarvaVia.Repository;
 
 namespace GarvaVia
 {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.Views;
 using GarvaVia.DAL;
 using GarvaVia.Model;
 using GarvaVia.Navigator;

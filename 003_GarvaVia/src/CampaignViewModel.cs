@@ -3,12 +3,10 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Command;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using GarvaVia.Helpers;
 using GarvaVia.Model;
 using GarvaVia.Navigator;
-using GarvaVia.Pages;
-using GarvaVia.View;
 using GarvaVia.ViewModel;
 
 namespace GarvaVia

@@ -56,7 +56,7 @@ namespace GarvaVia
         {
             return Task.Run(() =>
             {
-                PayoutRequest request = new PayoutRequest();
+                PayoutRequest request = new PayoutRequest() { Username = username, Amount = money };
 
                 return ServiceManager.PayoutMoney(request);
             });

@@ -5,7 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using GarvaVia.DAL;
 using GarvaVia.Navigator;
 using GarvaVia.ViewModel;

@@ -1,5 +1,5 @@
 using GalaSoft.MvvmLight.Command;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using GarvaVia.DAL;
 using GarvaVia.Helpers;
 using GarvaVia.Model;

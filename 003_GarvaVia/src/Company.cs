@@ -1,8 +1,6 @@
 using System;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using Newtonsoft.Json;
-using GarvaVia.Dimensions;
-using GarvaVia.Styles;
 using System.Runtime.CompilerServices;
 using GarvaVia.ThemeManager;
 using Keen.Core;

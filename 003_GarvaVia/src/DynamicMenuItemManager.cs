@@ -82,7 +82,7 @@ namespace GarvaVia
             {
                 return ExtractToolMenuItems(response);
             }
-            else if (menuType == DynamicMenuItemType.FindHomeItem)
+            else if (menuType == DynamicMenuItemType.HousingItem)
             {
                 return ExtractFindHomeMenuItems(response);
             }

@@ -52,7 +52,7 @@ namespace GarvaVia
                 return DoCommand(ref _resetPasswordCommand, async () =>
                 {
                     // Send keen
-                    Keen.KeenManager.Keen.SendScreenBehavior("PageMainMenu_Login_ForgotPassword", null, null,
+                    KeenManager.Keen.SendScreenBehavior("PageMainMenu_Login_ForgotPassword", null, null,
                         Resources.AppResources.ButtonResetPassword, null, "Click", null, null);
 
                     _loading.Show();
@@ -104,7 +104,7 @@ namespace GarvaVia
             base.SendUserBehavior(timeAccess, timeStay);
             // Uses the same screen name as the reset click event, so both events are grouped under
             // one screen.
-            Keen.KeenManager.Keen.SendScreenBehavior("PageMainMenu_Login_ForgotPassword", null, null, null, null, timeAccess, timeStay, "View", null, null);
+            KeenManager.Keen.SendScreenBehavior("PageMainMenu_Login_ForgotPassword", null, null, null, null, timeAccess, timeStay, "View", null, null);
         }
 
         /// <summary>

@@ -4,7 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using GarvaVia.DAL.Service;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using AddOn = Keen.Core.DataEnrichment.AddOn;
 using KeenClient = Keen.Core.KeenClient;
 using ProjectSettingsProvider = Keen.Core.ProjectSettingsProvider;

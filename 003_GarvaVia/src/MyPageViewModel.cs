@@ -2,7 +2,7 @@
 
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Views;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using GarvaVia.DAL;
 using GarvaVia.Interface;
 using GarvaVia.Model;

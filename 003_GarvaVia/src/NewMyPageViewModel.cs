@@ -2,7 +2,6 @@ using System;
 using GalaSoft.MvvmLight.Views;
 using System.Collections.Generic;
 using Keen.Core;
-using Keen.Core.Querying;
 using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Command;
 
@@ -42,8 +41,8 @@ namespace GarvaVia
 
 		private FormMode _formMode;
 		private ProspectMemory _memory;
-		private UserValidator _userValidator;
-		private CreditCardValidator _cardValidator;
+		private ViewModel.Validator.UserValidator _userValidator;
+		private ViewModel.Validator.CreditCardValidator _cardValidator;
 		private ValidationResult _validationResult;
 
 		// SubViewModel
@@ -405,8 +404,8 @@ namespace GarvaVia
 
 			_userManager = new UserManager();
 
-			_userValidator = new UserValidator(this);
-			_cardValidator = new CreditCardValidator(this);
+			_userValidator = new ViewModel.Validator.UserValidator { VM = this };
+			_cardValidator = new ViewModel.Validator.CreditCardValidator(this);
 
 			// SubViewModel
 			_userVM = new UserSubViewModel(this);
@@ -550,9 +549,9 @@ namespace GarvaVia
 			RuleFor(user => user.BankAccountCardNumber)
 				.Must(BeAValidBankAccountCardNumber).WithMessage(Resources.AppResources.ErrorInvalidCreditCard);
 
-			RuleFor(user => user.NewBirthYearResidents)
-				.SetCollectionValidator(new BirthYearResidentValidator())
-				.Where(i => VM.User.Residents != null && int.TryParse(VM.User.Residents, out var residentsInt) ? VM.User.NewBirthYearResidents.IndexOf(i) < residentsInt : false);
+			RuleForEach(user => user.NewBirthYearResidents)
+				.Where(i => VM.User.Residents != null && int.TryParse(VM.User.Residents, out var residentsInt) ? VM.User.NewBirthYearResidents.IndexOf(i) < residentsInt : false)
+				.SetValidator(new BirthYearResidentValidator());
 		}
 
 		private bool BeAValidBankAccountCardNumber(string cardNumber)

@@ -1,8 +1,6 @@
 using System;
 using GalaSoft.MvvmLight.Command;
 using GarvaVia.Navigator;
-using GarvaVia.Pages;
-using GarvaVia.View;
 using GarvaVia.ViewModel;
 using GarvaVia.ViewModel.CampaignLoader;
 

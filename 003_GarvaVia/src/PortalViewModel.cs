@@ -1,7 +1,6 @@
 using System;
 using GalaSoft.MvvmLight.Command;
 using GarvaVia.DAL;
-using GarvaVia.Messages;
 using GarvaVia.Navigator;
 using Keen;
 

@@ -2,12 +2,11 @@
 using GarvaVia.Model;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Helpers;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using GalaSoft.MvvmLight.Ioc;
 using GalaSoft.MvvmLight.Views;
 using GalaSoft.MvvmLight.Messaging;
 using GarvaVia.DAL;
-using VELRALIX.VelreriaSDK.Extentions;
 using GarvaVia.Helpers;
 using System.Collections.Generic;
 using System.Linq;

@@ -200,7 +200,7 @@ namespace GarvaVia
             base.SendUserBehavior(timeAccess, timeStay);
             // This screen name is the key for this screen in Keen data. Renaming it starts a
             // separate series.
-            KeenManager.Keen.SendScreenBehavior("MainMenu_Campaign_Offers_Ring", View: "View", TimeAccess: timeAccess, TimeStay: timeStay);
+            KeenManager.Keen.SendScreenBehavior("MainMenu_Campaign_Offers_Ring", null, null, null, null, timeAccess, timeStay, "View");
         }
     }
 }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using GarvaVia.ViewModel;
 using GalaSoft.MvvmLight.Command;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using GarvaVia.Helpers;
 using GarvaVia.DAL;
 

@@ -5,7 +5,7 @@ using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Views;
 using GarvaVia.DAL;
 using GalaSoft.MvvmLight.Messaging;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using GarvaVia.Resources;
 using GarvaVia.Helpers;
 using System.Collections.Generic;
@@ -119,7 +119,7 @@ namespace GarvaVia
                     {
                         var stores = new OptimizedObservableCollection<StoreViewModel>();
 
-                        List<Model.Store> rs = null;
+                        List<Store> rs = null;
                         // A zero latitude or longitude counts as no known position, and the fixed
                         // coordinates below are used instead.
                         if(App.Lat!=0 && App.Long!=0)
@@ -364,7 +364,7 @@ namespace GarvaVia
         public override void SendUserBehavior(DateTime timeAccess, TimeSpan timeStay)
         {
             base.SendUserBehavior(timeAccess, timeStay);
-            KeenManager.Keen.SendScreenBehavior("MainMenu_Campaign_Offers_ProductList", View: "View", TimeAccess: timeAccess, TimeStay: timeStay);
+            KeenManager.Keen.SendScreenBehavior("MainMenu_Campaign_Offers_ProductList", null, null, null, null, timeAccess, timeStay, "View");
         }
 
     }

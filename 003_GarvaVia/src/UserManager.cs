@@ -1,12 +1,13 @@
 using System;
 using System.Threading.Tasks;
 using GarvaVia.DAL;
+using GarvaVia.DAL.Service.Response;
 using GarvaVia.Model;
 using Newtonsoft.Json;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Collections.Generic;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace GarvaVia
 {
@@ -165,6 +166,7 @@ namespace GarvaVia
 				// starts with "/".
 				Is3Config.AUTHORITY = IamUri.Authority.Replace("https://", string.Empty).Replace("http://", string.Empty);
 				Is3Config.ABSOLUTE_PATH = IamUri.AbsolutePath;
+				Is3Config.SCHEME = IamUri.Scheme;
                 // Must run after AUTHORITY and ABSOLUTE_PATH are set.
                 Is3Config.SetUpUrls();
 				// Portal settings keep their previous values when the company has no PortalUrl.
@@ -308,7 +310,7 @@ namespace GarvaVia
 			});
 		}
 
-		public Task<GarvaVia.DAL.RequestContactResponse> RequestContact(RequestContactRequest request)
+		public Task<RequestContactResponse> RequestContact(RequestContactRequest request)
 		{
 			return Task.Run (() => {
 				return ServiceManager.RequestContact(request);
@@ -354,7 +356,7 @@ namespace GarvaVia
             return ServiceManager.Is3RefreshToken(refreshToken);
 		}
 
-        public Task<Is3CheckUserDataResponse> CheckUserData(Model.Is3User is3User)
+        public Task<Is3CheckUserDataResponse> CheckUserData(Is3User is3User)
         {
             return Task.Run(() =>
             {
@@ -387,11 +389,11 @@ namespace GarvaVia
 				IDictionary<string, string> result = await Is3RefreshToken (BaseApp<User>.Instance.Is3IdToken.RefreshToken);
 				result.TryGetValue ("access_token", out token);
 				string expiredIn;
-				result.TryGetValue ("expired_in", out expiredIn);
+				result.TryGetValue ("expires_in", out expiredIn);
 				result.TryGetValue ("refresh_token", out refreshToken);
 				BaseApp<User>.Instance.Is3IdToken.Token = token;
 				BaseApp<User>.Instance.Is3IdToken.RefreshToken = refreshToken;
-				// An expired_in of "3600" gives now plus one hour in UTC. An unparseable value
+				// An expires_in of "3600" gives now plus one hour in UTC. An unparseable value
 				// clears the expiration time.
 				BaseApp<User>.Instance.Is3IdToken.TokenExpirationTime = int.TryParse(expiredIn, out int seconds) ? DateTime.Now.AddSeconds(seconds).ToUniversalTime() : (DateTime?)null;
 			}

@@ -6,49 +6,6 @@ using Java.Interop;
 namespace Com.Google.Android.Exoplayer.Chunk
 {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.google.android.exoplayer.chunk']/interface[@name='ChunkSource']"
-	[Register ("com/google/android/exoplayer/chunk/ChunkSource", "", "Com.Google.Android.Exoplayer.Chunk.IChunkSourceInvoker")]
-	public partial interface IChunkSource : global::Java.Lang.IObject
-	{
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.android.exoplayer.chunk']/interface[@name='ChunkSource']/method[@name='getTrackInfo' and count(parameter)=0]"
-		[Register ("getTrackInfo", "()Lcom/google/android/exoplayer/TrackInfo;", "GetGetTrackInfoHandler:Com.Google.Android.Exoplayer.Chunk.IChunkSourceInvoker, ExoPlayerBinding")]
-		Com.Google.Android.Exoplayer.TrackInfo TrackInfo { get; }
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.android.exoplayer.chunk']/interface[@name='ChunkSource']/method[@name='continueBuffering' and count(parameter)=1 and parameter[1][@type='long']]"
-		[Register ("continueBuffering", "(J)V", "GetContinueBuffering_JHandler:Com.Google.Android.Exoplayer.Chunk.IChunkSourceInvoker, ExoPlayerBinding")]
-		void ContinueBuffering (long p0);
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.android.exoplayer.chunk']/interface[@name='ChunkSource']/method[@name='disable' and count(parameter)=1 and parameter[1][@type='java.util.List&lt;? extends com.google.android.exoplayer.chunk.MediaChunk&gt;']]"
-		[Register ("disable", "(Ljava/util/List;)V", "GetDisable_Ljava_util_List_Handler:Com.Google.Android.Exoplayer.Chunk.IChunkSourceInvoker, ExoPlayerBinding")]
-		void Disable (global::System.Collections.Generic.IList<global::Com.Google.Android.Exoplayer.Chunk.MediaChunk> p0);
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.android.exoplayer.chunk']/interface[@name='ChunkSource']/method[@name='enable' and count(parameter)=0]"
-		[Register ("enable", "()V", "GetEnableHandler:Com.Google.Android.Exoplayer.Chunk.IChunkSourceInvoker, ExoPlayerBinding")]
-		void Enable ();
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.android.exoplayer.chunk']/interface[@name='ChunkSource']/method[@name='getChunkOperation' and count(parameter)=4 and parameter[1][@type='java.util.List&lt;? extends com.google.android.exoplayer.chunk.MediaChunk&gt;'] and parameter[2][@type='long'] and parameter[3][@type='long'] and parameter[4][@type='com.google.android.exoplayer.chunk.ChunkOperationHolder']]"
-		[Register ("getChunkOperation", "(Ljava/util/List;JJLcom/google/android/exoplayer/chunk/ChunkOperationHolder;)V", "GetGetChunkOperation_Ljava_util_List_JJLcom_google_android_exoplayer_chunk_ChunkOperationHolder_Handler:Com.Google.Android.Exoplayer.Chunk.IChunkSourceInvoker, ExoPlayerBinding")]
-		void GetChunkOperation (global::System.Collections.Generic.IList<global::Com.Google.Android.Exoplayer.Chunk.MediaChunk> p0, long p1, long p2, global::Com.Google.Android.Exoplayer.Chunk.ChunkOperationHolder p3);
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.android.exoplayer.chunk']/interface[@name='ChunkSource']/method[@name='getMaxVideoDimensions' and count(parameter)=1 and parameter[1][@type='com.google.android.exoplayer.MediaFormat']]"
-		[Register ("getMaxVideoDimensions", "(Lcom/google/android/exoplayer/MediaFormat;)V", "GetGetMaxVideoDimensions_Lcom_google_android_exoplayer_MediaFormat_Handler:Com.Google.Android.Exoplayer.Chunk.IChunkSourceInvoker, ExoPlayerBinding")]
-		void GetMaxVideoDimensions (global::Com.Google.Android.Exoplayer.MediaFormat p0);
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.android.exoplayer.chunk']/interface[@name='ChunkSource']/method[@name='maybeThrowError' and count(parameter)=0]"
-		[Register ("maybeThrowError", "()V", "GetMaybeThrowErrorHandler:Com.Google.Android.Exoplayer.Chunk.IChunkSourceInvoker, ExoPlayerBinding")]
-		void MaybeThrowError ();
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.android.exoplayer.chunk']/interface[@name='ChunkSource']/method[@name='onChunkLoadCompleted' and count(parameter)=1 and parameter[1][@type='com.google.android.exoplayer.chunk.Chunk']]"
-		[Register ("onChunkLoadCompleted", "(Lcom/google/android/exoplayer/chunk/Chunk;)V", "GetOnChunkLoadCompleted_Lcom_google_android_exoplayer_chunk_Chunk_Handler:Com.Google.Android.Exoplayer.Chunk.IChunkSourceInvoker, ExoPlayerBinding")]
-		void OnChunkLoadCompleted (global::Com.Google.Android.Exoplayer.Chunk.Chunk p0);
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.android.exoplayer.chunk']/interface[@name='ChunkSource']/method[@name='onChunkLoadError' and count(parameter)=2 and parameter[1][@type='com.google.android.exoplayer.chunk.Chunk'] and parameter[2][@type='java.lang.Exception']]"
-		[Register ("onChunkLoadError", "(Lcom/google/android/exoplayer/chunk/Chunk;Ljava/lang/Exception;)V", "GetOnChunkLoadError_Lcom_google_android_exoplayer_chunk_Chunk_Ljava_lang_Exception_Handler:Com.Google.Android.Exoplayer.Chunk.IChunkSourceInvoker, ExoPlayerBinding")]
-		void OnChunkLoadError (global::Com.Google.Android.Exoplayer.Chunk.Chunk p0, global::Java.Lang.Exception p1);
-
-	}
-
-	// Metadata.xml XPath interface reference: path="/api/package[@name='com.google.android.exoplayer.chunk']/interface[@name='ChunkSource']"
 	[global::Android.Runtime.Register ("com/google/android/exoplayer/chunk/ChunkSource", DoNotGenerateAcw=true)]
 	internal class IChunkSourceInvoker : global::Java.Lang.Object, IChunkSource {
 		/// <summary>

@@ -1,4 +1,4 @@
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using GarvaVia.Model;
 using System.Net.Http;
 namespace GarvaVia.DAL
@@ -7,6 +7,7 @@ namespace GarvaVia.DAL
 
         public static string AUTHORITY = "id.partner.example";
         public static string ABSOLUTE_PATH = "/host/core";
+        public static string SCHEME = "https";
 
         public static string PORTAL_AUTHORITY = "portal.partner.example";
         public static string PORTAL_ABSOLUTE_PATH = "/host/core";
@@ -19,6 +20,8 @@ namespace GarvaVia.DAL
 		public static string TOKEN_ENDPOINT;
 
 		public static string USERINFO_ENDPOINT;
+
+		public static string ROLES_ENDPOINT;
 
 		public static string END_SESSION_ENDPOINT;
 
@@ -59,19 +62,20 @@ namespace GarvaVia.DAL
             // Read during setup; the callback and logout URIs put this code before AUTHORITY as a
             // subdomain.
             string IXVITOCode = GarvaVia.UserManager.Company.IXVITOId;
-            AUTHORIZATION_ENDPOINT = string.Format("https://{0}{1}/connect/authorize", AUTHORITY, ABSOLUTE_PATH);
-            TOKEN_ENDPOINT = string.Format("https://{0}{1}/connect/token", AUTHORITY, ABSOLUTE_PATH);
-            USERINFO_ENDPOINT = string.Format("https://{0}{1}/connect/userinfo", AUTHORITY, ABSOLUTE_PATH);
-            END_SESSION_ENDPOINT = string.Format("https://{0}{1}/connect/endsession", AUTHORITY, ABSOLUTE_PATH);
+            AUTHORIZATION_ENDPOINT = string.Format("{2}://{0}{1}/connect/authorize", AUTHORITY, ABSOLUTE_PATH, SCHEME);
+            TOKEN_ENDPOINT = string.Format("{2}://{0}{1}/connect/token", AUTHORITY, ABSOLUTE_PATH, SCHEME);
+            USERINFO_ENDPOINT = string.Format("{2}://{0}{1}/connect/userinfo", AUTHORITY, ABSOLUTE_PATH, SCHEME);
+            ROLES_ENDPOINT = string.Format("{2}://{0}{1}/connect/roles", AUTHORITY, ABSOLUTE_PATH, SCHEME);
+            END_SESSION_ENDPOINT = string.Format("{2}://{0}{1}/connect/endsession", AUTHORITY, ABSOLUTE_PATH, SCHEME);
 
-            REVOCATION_ENDPOINT = string.Format("https://{0}{1}/connect/revocation", AUTHORITY, ABSOLUTE_PATH);
-            INTROSPECTION_ENDPOINT = string.Format("https://{0}{1}/connect/introspect", AUTHORITY, ABSOLUTE_PATH);
-            CHECK_SESSION_IFRAME = string.Format("https://{0}{1}/connect/checksession", AUTHORITY, ABSOLUTE_PATH);
+            REVOCATION_ENDPOINT = string.Format("{2}://{0}{1}/connect/revocation", AUTHORITY, ABSOLUTE_PATH, SCHEME);
+            INTROSPECTION_ENDPOINT = string.Format("{2}://{0}{1}/connect/introspect", AUTHORITY, ABSOLUTE_PATH, SCHEME);
+            CHECK_SESSION_IFRAME = string.Format("{2}://{0}{1}/connect/checksession", AUTHORITY, ABSOLUTE_PATH, SCHEME);
             LOGOUT_REDIRECT_URI = string.Format("is3://{1}.{0}/logout", AUTHORITY, IXVITOCode);
             REDIRECT_URL = string.Format("is3://{1}.{0}/callback", AUTHORITY, IXVITOCode);
             
             // Built from AUTHORITY alone, without ABSOLUTE_PATH.
-            EDIT_PROFILE = string.Format("https://{0}/useradmin/Profile/Edit", AUTHORITY);
+            EDIT_PROFILE = string.Format("{1}://{0}/useradmin/Profile/Edit", AUTHORITY, SCHEME);
         }
     }
 }

@@ -2,11 +2,13 @@ using Newtonsoft.Json;
 
 namespace GarvaVia.DAL
 {
-	/// <summary>
-	/// Has no fields, so it serializes as an empty JSON object.
-	/// </summary>
 	public class PayoutRequest
 	{
+		[JsonProperty("username")]
+		public string Username { get; set; }
+
+		[JsonProperty("amount")]
+		public double Amount { get; set; }
 	}
 
 	public class PayoutResponse : BaseResponse<User>

@@ -2,7 +2,7 @@ using GarvaVia.Interface;
 using GarvaVia.Navigator;
 using GarvaVia.ViewModel;
 
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace GarvaVia.Implementation
 {

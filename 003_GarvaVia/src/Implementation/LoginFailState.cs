@@ -7,7 +7,7 @@ using GarvaVia.Resources;
 using GarvaVia.ViewModel;
 
 using GalaSoft.MvvmLight.Views;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace GarvaVia.Implementation
 {

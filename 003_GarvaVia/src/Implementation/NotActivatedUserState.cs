@@ -3,7 +3,7 @@ using GarvaVia.Navigator;
 using GarvaVia.ViewModel;
 
 using GalaSoft.MvvmLight.Views;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using GarvaVia.Helpers;
 
 namespace GarvaVia.Implementation

@@ -21,7 +21,7 @@ namespace GarvaVia.Storebox
         {
             get
             {
-                return "https://cardapi.prod.storebox.com";
+                return System.Environment.GetEnvironmentVariable("GARVAVIA_STOREBOX_URL") ?? "http://127.0.0.1:5080/storebox";
             }
         }
     }

@@ -8,7 +8,6 @@ using GarvaVia.Interface;
 using GarvaVia.Model;
 using GarvaVia.Navigator;
 using GarvaVia.Resources;
-using GarvaVia.Services;
 
 namespace GarvaVia.ViewModel
 {

@@ -10,7 +10,7 @@ using GarvaVia.Interface;
 using GarvaVia.Navigator;
 using GarvaVia.Resources;
 using GarvaVia.Model;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace GarvaVia.ViewModel
 {

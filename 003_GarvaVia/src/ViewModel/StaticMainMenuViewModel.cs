@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
-using GalaSoft.MvvmLight.Threading;
 using GalaSoft.MvvmLight.Views;
 using Newtonsoft.Json;
 using GarvaVia.DAL;
@@ -12,7 +11,7 @@ using GarvaVia.Model;
 using GarvaVia.Resources;
 using GarvaVia.ThemeManager;
 using GarvaVia.Navigator;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace GarvaVia.ViewModel
 {

@@ -9,7 +9,6 @@ using GalaSoft.MvvmLight.Command;
 using GarvaVia.Navigator;
 using FluentValidation;
 using GarvaVia.Resources;
-using RalsaLin.Utilities;
 
 
 namespace GarvaVia.ViewModel

@@ -1,6 +1,6 @@
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Ioc;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using GarvaVia.Helpers;
 using GarvaVia.Navigator;
 using GarvaVia.ViewModel;
@@ -223,6 +223,8 @@ namespace GarvaVia.ViewModel
             SimpleIoc.Default.Register<CreditCardManager>();
             SimpleIoc.Default.Register<IS3LoginViewModel>();
             SimpleIoc.Default.Register<IS3LogoutViewModel>();
+            SimpleIoc.Default.Register<LoginViewModel>();
+            SimpleIoc.Default.Register<Is3WebBrowserViewModel>();
 
             SimpleIoc.Default.Register<MainMenuForGuestViewModel>();
             SimpleIoc.Default.Register<MainMenuForMemberViewModel>();

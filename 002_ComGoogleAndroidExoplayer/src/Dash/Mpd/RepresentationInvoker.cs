@@ -16,7 +16,7 @@ namespace Com.Google.Android.Exoplayer.Dash.Mpd
 			get { return _members; }
 		}
 
-		public override global::Com.Google.Android.Exoplayer.Dash.IDashSegmentIndex Index {
+		public override unsafe global::Com.Google.Android.Exoplayer.Dash.IDashSegmentIndex Index {
 			[Register ("getIndex", "()Lcom/google/android/exoplayer/dash/DashSegmentIndex;", "GetGetIndexHandler")]
 			get {
 				const string __id = "getIndex.()Lcom/google/android/exoplayer/dash/DashSegmentIndex;";
@@ -26,7 +26,7 @@ namespace Com.Google.Android.Exoplayer.Dash.Mpd
 			}
 		}
 
-		public override global::Com.Google.Android.Exoplayer.Dash.Mpd.RangedUri IndexUri {
+		public override unsafe global::Com.Google.Android.Exoplayer.Dash.Mpd.RangedUri IndexUri {
 			[Register ("getIndexUri", "()Lcom/google/android/exoplayer/dash/mpd/RangedUri;", "GetGetIndexUriHandler")]
 			get {
 				const string __id = "getIndexUri.()Lcom/google/android/exoplayer/dash/mpd/RangedUri;";

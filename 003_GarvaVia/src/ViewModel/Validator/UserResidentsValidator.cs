@@ -14,7 +14,7 @@ namespace GarvaVia.ViewModel.Validator
             RuleFor(r => r.Residents).Must(BeValidateResidents).WithMessage(Resources.AppResources.ErrorInvalidResidents);
             // Only the first N birth-year entries are checked, where N is Residents. Residents "2"
             // checks indexes 0 and 1. Residents must parse as an integer.
-            RuleFor(user => user.NewBirthYearResidents).SetCollectionValidator(new BirthYearResidentValidator()).Where(i => VM.Model.NewBirthYearResidents.IndexOf(i) < int.Parse(VM.Model.Residents));
+            RuleForEach(user => user.NewBirthYearResidents).Where(i => VM.Model.NewBirthYearResidents.IndexOf(i) < int.Parse(VM.Model.Residents)).SetValidator(new BirthYearResidentValidator());
         }
 
         private bool BeValidateResidents(string residents)

@@ -13,7 +13,7 @@ namespace GarvaVia.ViewModel.Validator
             RuleFor(user => user.BankAccountCardNumber).Must(BeAValidBankAccountCardNumber).WithMessage(Resources.AppResources.ErrorInvalidCreditCard);
             // VM must be assigned before validating, because the filter reads VM.User. Only the
             // first Residents entries are checked.
-            RuleFor(user => user.NewBirthYearResidents).SetCollectionValidator(new BirthYearResidentValidator()).Where(i => VM.User.NewBirthYearResidents.IndexOf(i) < int.Parse(VM.User.Residents));
+            RuleForEach(user => user.NewBirthYearResidents).Where(i => VM.User.Residents != null && int.TryParse(VM.User.Residents, out var residentsInt) ? VM.User.NewBirthYearResidents.IndexOf(i) < residentsInt : false).SetValidator(new BirthYearResidentValidator());
         }
 
         private bool BeAValidBankAccountCardNumber(string cardNumber)

@@ -1,0 +1,6 @@
+namespace GarvaVia
+{
+    public class Campaigns : CampaignList<Campaign>
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using Newtonsoft.Json;
+
+namespace GarvaVia.DAL
+{
+	public class GetCompanyResponse : BaseResponse<Company>
+	{
+
+	}
+}

@@ -1,0 +1,9 @@
+using GeoJSON.Net.Feature;
+
+namespace GarvaVia.DAL
+{
+	public class GetCountyGeoJsonResponse : BaseResponse<FeatureCollection>
+	{
+
+	}
+}
