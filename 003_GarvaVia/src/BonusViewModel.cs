@@ -51,8 +51,7 @@ namespace GarvaVia
 				return DoCommand(ref _payoutCommand, async (money) =>
 				{
                     // Amounts up to and including 100 are rejected before any server call: 100 is
-                    // refused, 100.01 goes on. The test uses the command parameter, while
-                    // PayoutMoney later sends the Money property.
+                    // refused, 100.01 goes on. PayoutMoney later sends this amount.
                     if (money <= 100)
 					{
 						await Dialog.ShowMessage(AppResources.ErrorNotEnoughBonus, AppResources.LabelPayoutError);
@@ -192,7 +191,7 @@ namespace GarvaVia
                                         // Disabled for the duration of the payout request so the
                                         // same amount is not sent twice.
                                         EnableButton = false;
-                                        PayoutResponse payoutMoneyResponse = await cardManager.PayoutMoney(BaseApp<User>.Instance.User.Username, Money);
+                                        PayoutResponse payoutMoneyResponse = await cardManager.PayoutMoney(BaseApp<User>.Instance.User.Username, money);
                                         EnableButton = true;
                                         _loading.Hide();
 

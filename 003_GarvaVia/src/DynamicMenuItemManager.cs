@@ -82,7 +82,7 @@ namespace GarvaVia
             {
                 return ExtractToolMenuItems(response);
             }
-            else if (menuType == DynamicMenuItemType.HousingItem)
+            else if (menuType == DynamicMenuItemType.FindHomeItem)
             {
                 return ExtractFindHomeMenuItems(response);
             }

@@ -1,9 +1,10 @@
 // Stand-in of the Xamarin.Android host (Mono.Android), namespace Android.Runtime: only the members the
-// bindings 001 and 002 use. JNIEnv calls are appended to JavaCallLog and answered with a new handle or a
-// default value; what a JVM would do with them is not imitated.
+// bindings 001 and 002 and their callers use. JNIEnv calls are appended to JavaCallLog and answered with a
+// new handle or a default value; what a JVM would do with them is not imitated.
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.IO;
 using Java.Interop;
 
 namespace Android.Runtime
@@ -62,6 +63,16 @@ namespace Android.Runtime
 	{
 		internal JniArgumentValue value;
 
+		public JValue (bool z)
+		{
+			value = new JniArgumentValue (z);
+		}
+
+		public JValue (int i)
+		{
+			value = new JniArgumentValue (i);
+		}
+
 		public JValue (IntPtr l)
 		{
 			value = new JniArgumentValue (l);
@@ -70,6 +81,11 @@ namespace Android.Runtime
 		public JValue (long j)
 		{
 			value = new JniArgumentValue (j);
+		}
+
+		public JValue (double d)
+		{
+			value = new JniArgumentValue (d);
 		}
 
 		public JValue (IJavaObject l)
@@ -118,6 +134,11 @@ namespace Android.Runtime
 			return Log ("ToLocalJniHandle", value == null ? IntPtr.Zero : JavaCallLog.NewReference (handle), new object [] { handle });
 		}
 
+		public static IntPtr FindClass (string classname)
+		{
+			return Log ("FindClass", JavaCallLog.NewHandle ("java/lang/Class", classname), new object [] { classname });
+		}
+
 		public static IntPtr GetObjectClass (IntPtr jobject)
 		{
 			return Log ("GetObjectClass", JavaCallLog.NewHandle ("java/lang/Class", JavaCallLog.ClassOf (jobject)), new object [] { jobject });
@@ -140,10 +161,45 @@ namespace Android.Runtime
 			return Log ("GetMethodID", JavaCallLog.NewHandle (null, new [] { (string) JavaCallLog.ValueOf (kls), name, signature }), new object [] { kls, name, signature });
 		}
 
+		public static IntPtr GetStaticMethodID (IntPtr jclass, string name, string sig)
+		{
+			return Log ("GetStaticMethodID", JavaCallLog.NewHandle (null, new [] { (string) JavaCallLog.ValueOf (jclass), name, sig }), new object [] { jclass, name, sig });
+		}
+
 		static object Call (IntPtr jobject, IntPtr jmethod, JValue* parms)
 		{
 			var method = (string []) JavaCallLog.ValueOf (jmethod);
 			return JavaCallLog.Invoke (method [0], method [1] + "." + method [2], jobject, (JniArgumentValue*) parms);
+		}
+
+		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod)
+		{
+			return (bool) Call (jobject, jmethod, null);
+		}
+
+		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, JValue* parms)
+		{
+			return (bool) Call (jobject, jmethod, parms);
+		}
+
+		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod)
+		{
+			return (int) Call (jobject, jmethod, null);
+		}
+
+		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod, JValue* parms)
+		{
+			return (int) Call (jobject, jmethod, parms);
+		}
+
+		public static long CallLongMethod (IntPtr jobject, IntPtr jmethod)
+		{
+			return (long) Call (jobject, jmethod, null);
+		}
+
+		public static long CallLongMethod (IntPtr jobject, IntPtr jmethod, JValue* parms)
+		{
+			return (long) Call (jobject, jmethod, parms);
 		}
 
 		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod)
@@ -166,6 +222,13 @@ namespace Android.Runtime
 			Call (jobject, jmethod, parms);
 		}
 
+		/// <summary>A static method of jclass; the call is logged with no instance.</summary>
+		public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms)
+		{
+			fixed (JValue* p = parms)
+				return (IntPtr) Call (IntPtr.Zero, jmethod, p);
+		}
+
 		public static string GetJniName (Type type)
 		{
 			return JavaCallLog.JniName (type);
@@ -179,12 +242,18 @@ namespace Android.Runtime
 		/// <summary>A Java array holding a copy of the elements.</summary>
 		public static IntPtr NewArray<T> (T[] array)
 		{
-			var type = "[" + (typeof (T) == typeof (float) ? "F" : "L" + JavaCallLog.JniName (typeof (T)) + ";");
+			var type = "[" + (typeof (T) == typeof (float) ? "F" : typeof (T) == typeof (byte) ? "B" : "L" + JavaCallLog.JniName (typeof (T)) + ";");
 			return Log ("NewArray", array == null ? IntPtr.Zero : JavaCallLog.NewHandle (type, array.Clone ()), new object [] { array });
 		}
 
 		/// <summary>Copies the Java array back into dest after a call; Java changed nothing here, so the elements stay.</summary>
 		public static void CopyArray<T> (IntPtr src, T[] dest)
+		{
+			Log<object> ("CopyArray", null, new object [] { src, dest });
+		}
+
+		/// <summary>Copies a managed array back into the Java array it came from, after Java called into C#.</summary>
+		public static void CopyArray<T> (T[] src, IntPtr dest)
 		{
 			Log<object> ("CopyArray", null, new object [] { src, dest });
 		}
@@ -230,10 +299,36 @@ namespace Android.Runtime
 
 	public class JavaDictionary<K, V>
 	{
+		public static IDictionary<K, V> FromJniHandle (IntPtr handle, JniHandleOwnership transfer)
+		{
+			JavaCallLog.Add ("JavaDictionary", "FromJniHandle", "", IntPtr.Zero, new object [] { handle });
+			return null;
+		}
+
 		public static IntPtr ToLocalJniHandle (IDictionary<K, V> dictionary)
 		{
 			var handle = dictionary == null ? IntPtr.Zero : JavaCallLog.NewHandle ("java/util/HashMap", dictionary);
 			return (IntPtr) JavaCallLog.Add ("JavaDictionary", "ToLocalJniHandle", "", IntPtr.Zero, new object [] { dictionary }, handle);
+		}
+	}
+
+	/// <summary>A java.io.InputStream that reads the managed stream.</summary>
+	public class InputStreamAdapter
+	{
+		public static IntPtr ToLocalJniHandle (Stream value)
+		{
+			var handle = value == null ? IntPtr.Zero : JavaCallLog.NewHandle ("java/io/InputStream", value);
+			return (IntPtr) JavaCallLog.Add ("InputStreamAdapter", "ToLocalJniHandle", "", IntPtr.Zero, new object [] { value }, handle);
+		}
+	}
+
+	/// <summary>A managed stream over a java.io.InputStream: the stream the handle was made from.</summary>
+	public class InputStreamInvoker
+	{
+		public static Stream FromJniHandle (IntPtr handle, JniHandleOwnership transfer)
+		{
+			JavaCallLog.Add ("InputStreamInvoker", "FromJniHandle", "", IntPtr.Zero, new object [] { handle });
+			return JavaCallLog.ValueOf (handle) as Stream;
 		}
 	}
 }

@@ -144,10 +144,10 @@ namespace Android.Runtime
 			return values;
 		}
 
-		/// <summary>A new Java object of the class of "type", made by the constructor "signature" of "javaClass".</summary>
-		internal static IntPtr NewObject (string javaClass, Type type, string signature, object[] arguments)
+		/// <summary>A new Java object of the class of "type", made by the constructor "signature" of "javaClass"; "peer" is its C# peer.</summary>
+		internal static IntPtr NewObject (string javaClass, Type type, string signature, object[] arguments, object peer = null)
 		{
-			return (IntPtr) Add (javaClass, "<init>", signature, IntPtr.Zero, arguments, NewHandle (JniName (type)));
+			return (IntPtr) Add (javaClass, "<init>", signature, IntPtr.Zero, arguments, NewHandle (JniName (type), peer));
 		}
 
 		/// <summary>A method call; "encodedMember" is "name.signature" as the bindings write it.</summary>

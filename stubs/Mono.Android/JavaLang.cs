@@ -15,10 +15,13 @@ namespace Java.Lang
 
 		IntPtr handle;
 
-		/// <summary>A new Java object of this object's own class, as for a managed subclass that implements a Java interface.</summary>
+		/// <summary>
+		/// A new Java object of this object's own class, as for a managed subclass that implements a Java interface;
+		/// the handle leads back to this peer when Java hands it to C#.
+		/// </summary>
 		public Object ()
 		{
-			handle = JavaCallLog.NewObject (JavaCallLog.JniName (GetType ()), GetType (), "()V", new object [0]);
+			handle = JavaCallLog.NewObject (JavaCallLog.JniName (GetType ()), GetType (), "()V", new object [0], this);
 		}
 
 		public Object (IntPtr handle, JniHandleOwnership transfer)
@@ -58,13 +61,15 @@ namespace Java.Lang
 		}
 
 		/// <summary>
-		/// Wraps a handle: in T itself, in the invoker T's Register attribute names when T is an interface,
-		/// or in T's "Invoker" subclass when T is abstract. A Java null gives null.
+		/// The C# peer whose handle it is, else wraps a handle: in T itself, in the invoker T's Register attribute
+		/// names when T is an interface, or in T's "Invoker" subclass when T is abstract. A Java null gives null.
 		/// </summary>
 		public static T GetObject<T> (IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
 		{
 			if (handle == IntPtr.Zero)
 				return null;
+			if (JavaCallLog.ValueOf (handle) is T peer)
+				return peer;
 			var type = typeof (T);
 			if (type.IsInterface)
 				type = type.Assembly.GetType (((RegisterAttribute) Attribute.GetCustomAttribute (type, typeof (RegisterAttribute))).Connector.Replace ('/', '+'), true);
@@ -136,6 +141,9 @@ namespace Java.Util
 {
 	public sealed class UUID : Java.Lang.Object
 	{
+		internal UUID (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
 	}
 }
 

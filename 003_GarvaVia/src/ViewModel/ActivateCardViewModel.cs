@@ -8,14 +8,15 @@ namespace GarvaVia.ViewModel
 {
     /// <summary>
     /// Membership activation in two steps (layouts ActivateCard1 and ActivateCard2 inside
-    /// ActivateCard). Step 1 checks the membership card number and postal code and activates the
-    /// card; step 2 registers the login details, stores the returned user and goes on to the
-    /// bank-account step.
+    /// ActivateCard). Step 1 checks the member number and postal code and activates the membership
+    /// card; step 2 registers the login details on the card, stores the returned user and goes on
+    /// to the bank-account step.
     /// </summary>
     public class ActivateCardViewModel : BaseViewModel
     {
         private int _step = 1;
         private string _membershipCardNumber = string.Empty;
+        private string _memberNumber = string.Empty;
         private string _postCode = string.Empty;
         private string _email = string.Empty;
         private string _password = string.Empty;
@@ -39,6 +40,12 @@ namespace GarvaVia.ViewModel
         {
             get { return _membershipCardNumber; }
             set { Set(() => MembershipCardNumber, ref _membershipCardNumber, value); }
+        }
+
+        public string MemberNumber
+        {
+            get { return _memberNumber; }
+            set { Set(() => MemberNumber, ref _memberNumber, value); }
         }
 
         public string PostCode
@@ -85,7 +92,7 @@ namespace GarvaVia.ViewModel
                 {
                     CardManager cardManager = new CardManager();
                     string error;
-                    if (!cardManager.ValidateCardNumber(MembershipCardNumber, PostCode, out error))
+                    if (!cardManager.ValidateCardNumber(MemberNumber, PostCode, out error))
                     {
                         ErrorInfo = error;
                         return;
@@ -93,7 +100,7 @@ namespace GarvaVia.ViewModel
 
                     _loading.Show();
                     ErrorInfo = "";
-                    ActivateCardResponse response = await cardManager.ActivateCard(MembershipCardNumber.Replace(" ", ""), null, PostCode);
+                    ActivateCardResponse response = await cardManager.ActivateCard(MembershipCardNumber, MemberNumber.Replace(" ", ""), PostCode);
                     _loading.Hide();
                     if (IsSessionKeyNotCorrect(response))
                     {
@@ -120,7 +127,7 @@ namespace GarvaVia.ViewModel
                     _loading.Show();
                     ErrorInfo = "";
                     CardManager cardManager = new CardManager();
-                    RegisterCardResponse response = await cardManager.RegisterCard(MembershipCardNumber.Replace(" ", ""), null, null,
+                    RegisterCardResponse response = await cardManager.RegisterCard(MembershipCardNumber, null, MemberNumber.Replace(" ", ""),
                                                                                    Email, Password, MobilePhone, PostCode);
                     _loading.Hide();
                     if (IsSessionKeyNotCorrect(response))
@@ -165,6 +172,7 @@ namespace GarvaVia.ViewModel
             base.ApplyDefaultValue();
             Step = 1;
             MembershipCardNumber = "";
+            MemberNumber = "";
             PostCode = "";
             Email = "";
             Password = "";
