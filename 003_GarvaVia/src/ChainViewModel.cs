@@ -18,7 +18,7 @@ namespace GarvaVia
         {
             get
             {
-                return DoCommand(ref _openChainStoresCommand, () => { Navigator.NavigateTo("ProductList"); });
+                return DoCommand(ref _openChainStoresCommand, () => { Navigator.NavigateTo("ProductList", new ProductListViewModel(Navigator, Loading) { Chain = Model }); });
             }
         }
 

@@ -368,7 +368,7 @@ namespace GarvaVia
                     // The cap is 11 items, and the unsaved card counts toward it. With 10 items a
                     // blank card is appended, making 11. With 11 items only the error dialog is
                     // shown.
-                    if (Model.Count < 11)
+                    if (Model.Count < Configs.MaximumCreditCard)
                     {
                         // With exactly two items where the second is still unsaved, that card is
                         // reused instead of appending another blank one.
@@ -395,7 +395,7 @@ namespace GarvaVia
                     }
                     else
                     {
-                        Dialog.ShowError(string.Format(AppResources.ErrorMaximumCCContent,11.ToString()),AppResources.ErrorMaximumCCTitle,AppResources.ButtonOK,() => { });
+                        Dialog.ShowError(string.Format(AppResources.ErrorMaximumCCContent,Configs.MaximumCreditCard.ToString()),AppResources.ErrorMaximumCCTitle,AppResources.ButtonOK,() => { });
                     }
                 });
             }

@@ -294,10 +294,10 @@ namespace GarvaVia
 			//Time and location data
 			Keen keenData = new Keen ();
 			// Location is attached only when both values are zero or positive, so a negative
-			// latitude or longitude omits it. The list holds Lat first, then Long.
+			// latitude or longitude omits it. The list holds Long first, then Lat, as Keen reads it.
 			if ((App.Lat >= 0) && (App.Long >= 0))
 			{
-				keenData.Location = new Location() { Coordinates = new List<double>() {App.Lat, App.Long}};
+				keenData.Location = new Location() { Coordinates = new List<double>() {App.Long, App.Lat}};
 			}
 
 			keen.Keen = keenData;

@@ -1,5 +1,9 @@
 using GalaSoft.MvvmLight.Command;
 using GarvaVia.Navigator;
+using GarvaVia.Model;
+using GeoJSON.Net.Feature;
+using Newtonsoft.Json;
+using System.Linq;
 
 namespace GarvaVia
 {
@@ -8,7 +12,7 @@ namespace GarvaVia
     /// counties' shapes to pick on; Lat and Long the picked point, saved for App.LocationPickerLat
     /// and App.LocationPickerLong.
     /// </summary>
-    public class LocationPickerViewModel : BaseViewModel<GeoJSON.Net.Feature.FeatureCollection>
+    public class LocationPickerViewModel : BaseViewModel<FeatureCollection>
     {
         private double _lat;
         private double _long;
@@ -58,7 +62,8 @@ namespace GarvaVia
         }
 
         /// <summary>
-        /// Starts from the point picked before (0,0 when none) and loads the county shapes.
+        /// Starts from the point picked before (0,0 when none) and loads the county shapes, which are
+        /// kept locally; without an answer from the server the kept ones are shown.
         /// </summary>
         public override async void ApplyDefaultValue()
         {
@@ -69,6 +74,14 @@ namespace GarvaVia
             _loading.Show();
             UserManager userManager = new UserManager();
             Model = await userManager.GetCountyGeoJson();
+            if (Model != null)
+            {
+                userManager.SaveCounties(Model.Features.Select(f => new County { Feature = JsonConvert.SerializeObject(f) }).ToList());
+            }
+            else
+            {
+                Model = new FeatureCollection { Features = userManager.LoadLocalCounties().Select(c => JsonConvert.DeserializeObject<Feature>(c.Feature)).ToList() };
+            }
             _loading.Hide();
         }
     }

@@ -139,7 +139,7 @@ namespace GarvaVia
                         // copies.
                         ChainStores.Reset(res);
                         Stores.Reset(res);
-                        if (Model == null) LoadProductsCommand.Execute(null);
+                        if (Model != null) LoadProductsCommand.Execute(null);
                     });
 
             }

@@ -34,6 +34,7 @@ namespace GarvaVia
         private RelayCommand _showStoresCommand;
         private RelayCommand _loadProductsCommand;
         private RelayCommand _backCommand;
+        private RelayCommand _nextCommand;
         private RelayCommand _getCurrentLocationCommand;
         private RelayCommand<OrderBy> _orderByCommand;
         private RelayCommand<int> _actionIndexChangedCommand;
@@ -216,7 +217,7 @@ namespace GarvaVia
         {
             get
             {
-                return this.DoCommand(ref _backCommand, () =>
+                return this.DoCommand(ref _nextCommand, () =>
                 {
                 });
             }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Threading.Tasks;
 using CommonServiceLocator;
 using GalaSoft.MvvmLight.Ioc;
 using GalaSoft.MvvmLight.Views;
@@ -41,7 +42,7 @@ namespace GarvaVia.TALLABEX.Droid
         /// The app's data folder (the SQLite file lives here). Set it before App.Init.
         /// </summary>
         public static string DataFolder { get; set; } =
-            Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "GarvaVia.TALLABEX");
+            Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "GarvaVia.TALLABEX");
 
         public NavigationService Navigator { get; } = new NavigationService();
         public DialogService Dialogs { get; } = new DialogService();
@@ -49,6 +50,7 @@ namespace GarvaVia.TALLABEX.Droid
         public NetworkDetector Network { get; } = new NetworkDetector();
         public Browser Browser { get; } = new Browser();
         public LoginScreen Login { get; } = new LoginScreen();
+        public PushService Push { get; } = new PushService();
         public Screens Screens { get; private set; }
 
         public override void InitContainer()
@@ -124,8 +126,10 @@ namespace GarvaVia.TALLABEX.Droid
                 DeviceId = Environment.MachineName,
                 OS = StringConstants.OS,
                 Version = Environment.OSVersion.VersionString,
-                Model = Environment.MachineName
+                Model = Environment.MachineName,
+                RegistrationId = Push.RegistrationId
             };
+            Task.Run(() => new PushManager().CallRegisterService(DeviceInfo.RegistrationId, DeviceInfo.DeviceId));
         }
 
         public override void RegisterSQLDataStorage()

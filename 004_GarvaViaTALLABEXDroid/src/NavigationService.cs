@@ -22,7 +22,8 @@ namespace GarvaVia.TALLABEX.Droid
             public Action AfterDialog;
         }
 
-        private readonly Dictionary<string, Type> _viewModelTypes = new Dictionary<string, Type>();
+        // Keys match in any case: campaign links name their page in lower case ("storedetail", "bonus").
+        private readonly Dictionary<string, Type> _viewModelTypes = new Dictionary<string, Type>(StringComparer.OrdinalIgnoreCase);
         private readonly List<Page> _stack = new List<Page>();
 
         public event EventHandler<PageChangedEventArgs> PageChanged;

@@ -183,15 +183,28 @@ bool IsService(object value)
     return value != null && (value.GetType().Assembly == typeof(DroidApp).Assembly || value is Delegate);
 }
 
+// "Rows.2.Property" sets the property of the third row of the page's Rows, as a field in that row does.
 void Set(object viewModel, string name, string text)
 {
-    PropertyInfo property = viewModel.GetType().GetProperty(name);
+    string[] path = name.Split('.');
+    foreach (string part in path.Take(path.Length - 1))
+    {
+        viewModel = int.TryParse(part, out int row) ? ((IList)viewModel)[row] : viewModel.GetType().GetProperty(part).GetValue(viewModel);
+    }
+    PropertyInfo property = viewModel.GetType().GetProperty(path[path.Length - 1]);
     property.SetValue(viewModel, Parse(text, property.PropertyType));
 }
 
-// A command by its property name, else a public method taking at most one argument.
+// A command by its property name, else a public method taking at most one argument; "Rows.2.Command"
+// runs the command of the third row of the page's Rows, as a button in that row does.
 void Do(object viewModel, string name, string text)
 {
+    string[] path = name.Split('.');
+    foreach (string part in path.Take(path.Length - 1))
+    {
+        viewModel = int.TryParse(part, out int row) ? ((IList)viewModel)[row] : viewModel.GetType().GetProperty(part).GetValue(viewModel);
+    }
+    name = path[path.Length - 1];
     if (viewModel.GetType().GetProperty(name)?.GetValue(viewModel) is ICommand command)
     {
         Type argument = command.GetType().IsGenericType ? command.GetType().GetGenericArguments()[0] : typeof(object);
@@ -228,6 +241,22 @@ object Parse(string text, Type type)
     if (target.IsEnum)
     {
         return Enum.Parse(target, text, true);
+    }
+    // A menu button's (text, url), as a menu screen hands it: typed as the text, a space, the url.
+    if (target == typeof(Tuple<string, string>))
+    {
+        int space = text.LastIndexOf(' ');
+        return Tuple.Create(text.Substring(0, Math.Max(space, 0)), text.Substring(space + 1));
+    }
+    // A row view model typed as its list and index ("Rows.2"), as a view hands the row it shows.
+    if (!typeof(IConvertible).IsAssignableFrom(target) && text.Contains('.'))
+    {
+        object row = app.Navigator.CurrentViewModel;
+        foreach (string part in text.Split('.'))
+        {
+            row = int.TryParse(part, out int i) ? ((IList)row)[i] : row.GetType().GetProperty(part).GetValue(row);
+        }
+        return row;
     }
     return Convert.ChangeType(text, target, CultureInfo.InvariantCulture);
 }

@@ -164,7 +164,7 @@ namespace GarvaVia.Server
                 });
             });
 
-            api.MapGet("contactinfo", (HttpContext c) => WithMember(c, data, m => Ok(c, data.List("contactinfo"))));
+            api.MapGet("contactinfo", (HttpContext c) => Ok(c, data.List("contactinfo")));
 
             api.MapPost("contactinfo/callpartner", (HttpContext c) => WithMember(c, data, m => Ok(c, null)));
 

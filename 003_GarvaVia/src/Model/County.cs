@@ -5,5 +5,9 @@ namespace GarvaVia.Model
     /// </summary>
     public class County : BaseAutoIncrease
     {
+        /// <summary>
+        /// The county's GeoJSON feature as text.
+        /// </summary>
+        public string Feature { get; set; }
     }
 }

@@ -173,8 +173,8 @@ namespace GarvaVia.ViewModel
 
 						for (var i = 0; i < listResidents; i++) {
 
-							var newResidentModel = new ResidentBirthDateViewModel(new BirthYearResident() { IncreaseId = ListBirthYearResidentModel.Count + 1 }, this) {
-								Index = ListBirthYearResidentModel.Count,
+							var newResidentModel = new ResidentBirthDateViewModel(new BirthYearResident() { IncreaseId = ListBirthYearResidentModel.Count + i + 1 }, this) {
+								Index = ListBirthYearResidentModel.Count + i,
 								Mode = ListBirthYearResidentModel.Count + i == 0 && BaseApp<User>.Instance.User.DateOfBirth != null ? FormMode.View : FormMode.Edit
 							};
 							// Only the very first row of an empty list (Count + i == 0) takes the
@@ -290,6 +290,7 @@ namespace GarvaVia.ViewModel
 		/// Constructor for the ActivateCardAdditionInfo page
 		/// </summary>
 		public ActivateCardAdditionInfoViewModel(IBBLNavigationService navigator, IDialogService dialogService, ILoadingService loading) : base(navigator, dialogService, loading) {
+			ListBirthYearResidentModel = new RangeUpdateCollection<ResidentBirthDateViewModel>();
 		}
 
 		public void ResetListResidents()
@@ -346,7 +347,7 @@ namespace GarvaVia.ViewModel
 				var residents = userShare.NewBirthYearResidents.OrderBy(i => i.IncreaseId).ToList();
 				for (int i = 0; i < residents.Count; i++) {
 					var newResidentModel = new ResidentBirthDateViewModel(residents [i], this) {
-						Index = ListBirthYearResidentModel.Count,
+						Index = ListBirthYearResidentModel.Count + i,
 						Mode = i == 0 ? FormMode.View : FormMode.Edit,
 					};
 

@@ -259,9 +259,9 @@ namespace GarvaVia.ViewModel
 				return base.DoCommand(ref this._addMoreBankAccount, delegate()
 				{
                     // At most 11 entries are allowed, and the same number is shown in the message.
-                    if (this.ListCreditCardViewModel.Count >= 11)
+                    if (this.ListCreditCardViewModel.Count >= Configs.MaximumCreditCard)
                     {
-                        Dialog.ShowError( string.Format (AppResources.ErrorMaximumCCContent, 11), AppResources.ErrorMaximumCCTitle, AppResources.ButtonOK, delegate
+                        Dialog.ShowError( string.Format (AppResources.ErrorMaximumCCContent, Configs.MaximumCreditCard), AppResources.ErrorMaximumCCTitle, AppResources.ButtonOK, delegate
                         {
                         });
                         return;

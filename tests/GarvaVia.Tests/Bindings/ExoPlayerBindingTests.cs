@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using Android.Runtime;
+using Com.Google.Android.Exoplayer;
 using Com.Google.Android.Exoplayer.Chunk;
 using Com.Google.Android.Exoplayer.Upstream;
 using Xunit;
@@ -20,9 +21,25 @@ namespace GarvaVia.Tests.Bindings
             public void OnTransferStart() {}
         }
 
+        class Listener : Java.Lang.Object, IExoPlayerListener
+        {
+            public (bool, int) State;
+            public void OnPlayWhenReadyCommitted() {}
+            public void OnPlayerError(ExoPlaybackException error) {}
+            public void OnPlayerStateChanged(bool playWhenReady, int playbackState) => State = (playWhenReady, playbackState);
+        }
+
         static JavaCall[] CallsSince(int mark) => JavaCallLog.Calls.Skip(mark).ToArray();
 
         static RegisterAttribute Register(MemberInfo member) => member.GetCustomAttribute<RegisterAttribute>();
+
+        // A Java ExoPlayer as ExoPlayer.Factory.newInstance(2) gives it, taken as IExoPlayer.
+        static IExoPlayer NewPlayer()
+        {
+            IntPtr factory = JNIEnv.FindClass("com/google/android/exoplayer/ExoPlayer$Factory");
+            IntPtr newInstance = JNIEnv.GetStaticMethodID(factory, "newInstance", "(I)Lcom/google/android/exoplayer/ExoPlayer;");
+            return Java.Lang.Object.GetObject<IExoPlayer>(JNIEnv.CallStaticObjectMethod(factory, newInstance, new JValue(2)), JniHandleOwnership.TransferLocalRef);
+        }
 
         [Fact]
         public void Evaluating_reaches_the_Java_method_its_Register_names_with_the_callers_arguments_and_reads_the_result_from_the_evaluation()
@@ -59,6 +76,34 @@ namespace GarvaVia.Tests.Bindings
             var calls = CallsSince(mark);
             Assert.Equal(new object[] { meter.Handle }, calls.Single(c => withMeter.Handle.Equals(c.Result)).Arguments);
             Assert.Equal(new object[] { IntPtr.Zero }, calls.Single(c => withoutMeter.Handle.Equals(c.Result)).Arguments);
+        }
+
+        [Fact]
+        public void A_Java_player_taken_as_IExoPlayer_is_called_through_its_invoker_at_the_Java_member_its_Register_names()
+        {
+            var player = NewPlayer();
+            var listener = new Listener();
+            int mark = JavaCallLog.Calls.Count;
+
+            player.AddListener(listener);
+
+            var call = CallsSince(mark).Single(c => c.Self == player.Handle);
+            var register = Register(typeof(IExoPlayer).GetMethod("AddListener"));
+            Assert.Equal((register.Name, register.Signature), (call.Name, call.Signature));
+            Assert.Equal(new object[] { listener.Handle }, call.Arguments);
+        }
+
+        [Fact]
+        public void Java_calling_the_handler_a_listener_member_connector_names_reaches_the_CSharp_listener()
+        {
+            var listener = new Listener();
+            var connector = Register(typeof(IExoPlayerListener).GetMethod("OnPlayerStateChanged")).Connector.Split(':');
+            var handler = (Action<IntPtr, IntPtr, bool, int>)Type.GetType(connector[1], true)
+                .GetMethod(connector[0], BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+
+            handler(IntPtr.Zero, listener.Handle, true, 4);
+
+            Assert.Equal((true, 4), listener.State);
         }
     }
 }
