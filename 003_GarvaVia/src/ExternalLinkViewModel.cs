@@ -1,41 +1,17 @@
-using GalaSoft.MvvmLight.Command;
 using GarvaVia.Navigator;
+using GarvaVia.ViewModel;
 
 namespace GarvaVia
 {
     /// <summary>
-    /// Web page for a link. The page sets WebUrl to the URL it was opened with (the navigation
-    /// parameter of "ExternalLink" and "StoreboxExternalLink").
+    /// Web page for a link: the same page as Is3WebBrowserViewModel (WebUrl, TextHeader,
+    /// BackCommand). The page sets WebUrl to the URL it was opened with (the navigation parameter
+    /// of "ExternalLink" and "StoreboxExternalLink").
     /// </summary>
-    public class ExternalLinkViewModel : BaseViewModel
+    public class ExternalLinkViewModel : Is3WebBrowserViewModel
     {
-        private string _webUrl = string.Empty;
-        private string _textHeader = string.Empty;
-
-        public string WebUrl
+        public ExternalLinkViewModel(IBBLNavigationService navigator) : base(navigator)
         {
-            get { return _webUrl; }
-            set { Set(() => WebUrl, ref _webUrl, value); }
-        }
-
-        public string TextHeader
-        {
-            get { return _textHeader; }
-            set { Set(() => TextHeader, ref _textHeader, value); }
-        }
-
-        RelayCommand _backCommand;
-        public RelayCommand BackCommand
-        {
-            get
-            {
-                return DoCommand(ref _backCommand, () => Navigator.GoBack());
-            }
-        }
-
-        public ExternalLinkViewModel(IBBLNavigationService navigator)
-        {
-            _navigator = navigator;
         }
     }
 }

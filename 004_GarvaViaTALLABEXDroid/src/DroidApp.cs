@@ -75,9 +75,6 @@ namespace GarvaVia.TALLABEX.Droid
             SimpleIoc.Default.Register<IXVITOServiceManager, XVITOServiceManager>();
             SimpleIoc.Default.Register<UserManager>();
             SimpleIoc.Default.Register<DynamicMenuItemManager>();
-            // Pages that the locator does not register.
-            SimpleIoc.Default.Register<LoginViewModel>();
-            SimpleIoc.Default.Register<Is3WebBrowserViewModel>();
 
             Navigator.Configure(ViewModelLocator.PortalKey, typeof(PortalViewModel));
             Navigator.Configure(ViewModelLocator.ChangeLoginKey, typeof(Is3WebBrowserViewModel));

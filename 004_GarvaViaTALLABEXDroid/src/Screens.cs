@@ -57,7 +57,7 @@ namespace GarvaVia.TALLABEX.Droid
             {
                 link.WebUrl = e.Parameter as string;
             }
-            if (_page is Is3WebBrowserViewModel browser)
+            else if (_page is Is3WebBrowserViewModel browser)
             {
                 browser.WebUrl = Is3Config.EDIT_PROFILE;
                 _onClose = e.Parameter as Action;

@@ -187,12 +187,19 @@ bool IsService(object value)
 void Set(object viewModel, string name, string text)
 {
     string[] path = name.Split('.');
-    foreach (string part in path.Take(path.Length - 1))
-    {
-        viewModel = int.TryParse(part, out int row) ? ((IList)viewModel)[row] : viewModel.GetType().GetProperty(part).GetValue(viewModel);
-    }
+    viewModel = Walk(viewModel, path.Take(path.Length - 1));
     PropertyInfo property = viewModel.GetType().GetProperty(path[path.Length - 1]);
     property.SetValue(viewModel, Parse(text, property.PropertyType));
+}
+
+// Follows a path of property names and row indexes ("Rows", "2") from target.
+object Walk(object target, IEnumerable<string> path)
+{
+    foreach (string part in path)
+    {
+        target = int.TryParse(part, out int row) ? ((IList)target)[row] : target.GetType().GetProperty(part).GetValue(target);
+    }
+    return target;
 }
 
 // A command by its property name, else a public method taking at most one argument; "Rows.2.Command"
@@ -200,10 +207,7 @@ void Set(object viewModel, string name, string text)
 void Do(object viewModel, string name, string text)
 {
     string[] path = name.Split('.');
-    foreach (string part in path.Take(path.Length - 1))
-    {
-        viewModel = int.TryParse(part, out int row) ? ((IList)viewModel)[row] : viewModel.GetType().GetProperty(part).GetValue(viewModel);
-    }
+    viewModel = Walk(viewModel, path.Take(path.Length - 1));
     name = path[path.Length - 1];
     if (viewModel.GetType().GetProperty(name)?.GetValue(viewModel) is ICommand command)
     {
@@ -251,12 +255,7 @@ object Parse(string text, Type type)
     // A row view model typed as its list and index ("Rows.2"), as a view hands the row it shows.
     if (!typeof(IConvertible).IsAssignableFrom(target) && text.Contains('.'))
     {
-        object row = app.Navigator.CurrentViewModel;
-        foreach (string part in text.Split('.'))
-        {
-            row = int.TryParse(part, out int i) ? ((IList)row)[i] : row.GetType().GetProperty(part).GetValue(row);
-        }
-        return row;
+        return Walk(app.Navigator.CurrentViewModel, text.Split('.'));
     }
     return Convert.ChangeType(text, target, CultureInfo.InvariantCulture);
 }

@@ -26,19 +26,6 @@ namespace GarvaVia.Tests.Jobs
 
         static BaseSQLiteRepository Repository { get { return ServiceLocator.Current.GetInstance<BaseSQLiteRepository>(); } }
 
-        /// <summary>
-        /// From a guest start, taps the login button and signs in; waits until pageKey is on top.
-        /// </summary>
-        void SignIn(string userName, string password, string pageKey)
-        {
-            _app.Run(() => { App.Instance.User = null; App.Instance.Is3User = null; App.Instance.Is3IdToken = null; });
-            _app.Start();
-            _app.UserName = userName;
-            _app.Password = password;
-            _app.Run(() => ((MainMenuForGuestViewModel)_app.Page).LoginButtonClickCommand.Execute(null));
-            Assert.True(_app.WaitFor(() => _app.Navigator.CurrentPageKey == pageKey), "on " + _app.Navigator.CurrentPageKey);
-        }
-
         T Open<T>(string pageKey, object parameter = null)
         {
             _app.Run(() => _app.Navigator.NavigateTo(pageKey, parameter));
@@ -98,15 +85,15 @@ namespace GarvaVia.Tests.Jobs
         [Fact]
         public void The_password_dialog_changes_the_members_password_for_the_next_sign_in()
         {
-            SignIn("per.johansen@example.no", "Per12345", ViewModelLocator.MainMenuForMemberKey);
+            _app.SignIn("per.johansen@example.no", "Per12345", ViewModelLocator.MainMenuForMemberKey);
             var dialog = OpenPasswordDialog("Per54321", "Per54321");
             _app.Run(() => dialog.UpdatePasswordCommand.Execute(null));
             try
             {
                 Assert.Equal(ViewModelLocator.MainMenuForMemberKey, _app.Navigator.CurrentPageKey);
-                SignIn("per.johansen@example.no", "Per12345", ViewModelLocator.MainMenuForGuestKey);
+                _app.SignIn("per.johansen@example.no", "Per12345", ViewModelLocator.MainMenuForGuestKey);
                 Assert.Null(App.Instance.User);
-                SignIn("per.johansen@example.no", "Per54321", ViewModelLocator.MainMenuForMemberKey);
+                _app.SignIn("per.johansen@example.no", "Per54321", ViewModelLocator.MainMenuForMemberKey);
             }
             finally
             {

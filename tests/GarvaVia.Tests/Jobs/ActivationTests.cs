@@ -21,19 +21,6 @@ namespace GarvaVia.Tests.Jobs
             _app = app;
         }
 
-        /// <summary>
-        /// Signs in from a guest start as a member does, then waits until pageKey is on top.
-        /// </summary>
-        void SignIn(string userName, string password, string pageKey)
-        {
-            _app.Run(() => { App.Instance.User = null; App.Instance.Is3User = null; App.Instance.Is3IdToken = null; });
-            _app.Start();
-            _app.UserName = userName;
-            _app.Password = password;
-            _app.Run(() => ((MainMenuForGuestViewModel)_app.Page).LoginButtonClickCommand.Execute(null));
-            Assert.True(_app.WaitFor(() => _app.Navigator.CurrentPageKey == pageKey), "on " + _app.Navigator.CurrentPageKey);
-        }
-
         T Open<T>(string pageKey, object parameter)
         {
             _app.Run(() => _app.Navigator.NavigateTo(pageKey, parameter));
@@ -45,7 +32,7 @@ namespace GarvaVia.Tests.Jobs
         /// </summary>
         ActivateCardBankAccountViewModel OpenOlasBankAccounts()
         {
-            SignIn("ola.nordmann@example.no", "Ola12345", ViewModelLocator.MainMenuForMemberKey);
+            _app.SignIn("ola.nordmann@example.no", "Ola12345", ViewModelLocator.MainMenuForMemberKey);
             var page = Open<ActivateCardBankAccountViewModel>(ViewModelLocator.ActivateCardBankAccountKey, false);
             Assert.Equal(2, page.ListCreditCard.Count);
             return page;
@@ -54,7 +41,7 @@ namespace GarvaVia.Tests.Jobs
         [Fact]
         public void Activating_the_card_after_an_Is3_login_stores_the_member_and_opens_the_member_main_menu()
         {
-            SignIn("mona.strand@example.no", "Mona12345", ViewModelLocator.ActivateCardReadOnlyKey);
+            _app.SignIn("mona.strand@example.no", "Mona12345", ViewModelLocator.ActivateCardReadOnlyKey);
             _app.Run(() => ((ActivateCardReadOnlyViewModel)_app.Page).ActivateCommand.Execute(null));
 
             Assert.Equal(ViewModelLocator.MainMenuForMemberKey, _app.Navigator.CurrentPageKey);
@@ -65,7 +52,7 @@ namespace GarvaVia.Tests.Jobs
         [Fact]
         public void The_card_steps_check_the_numbers_then_register_the_member_and_open_the_bank_account_step()
         {
-            SignIn("erik.moe@example.no", "Erik12345", ViewModelLocator.MainMenuForMemberKey);
+            _app.SignIn("erik.moe@example.no", "Erik12345", ViewModelLocator.MainMenuForMemberKey);
             var page = Open<ActivateCardViewModel>(ViewModelLocator.ActivateMembershipKey, null);
             page.MemberNumber = "1000800";
             page.PostCode = "0355";
@@ -88,7 +75,7 @@ namespace GarvaVia.Tests.Jobs
         [Fact]
         public void Saved_bank_accounts_reach_the_server_and_lead_to_the_additional_info_step()
         {
-            SignIn("erik.moe@example.no", "Erik12345", ViewModelLocator.MainMenuForMemberKey);
+            _app.SignIn("erik.moe@example.no", "Erik12345", ViewModelLocator.MainMenuForMemberKey);
             var page = Open<ActivateCardBankAccountViewModel>(ViewModelLocator.ActivateCardBankAccountKey, true);
             page.ListCreditCard[0].CardNumber = "22223333444";
             _app.Run(() => page.SaveBankAccount.Execute(false));
@@ -141,7 +128,7 @@ namespace GarvaVia.Tests.Jobs
         [Fact]
         public void Household_rows_follow_the_residents_count_and_an_invalid_birth_year_stops_the_save()
         {
-            SignIn("ola.nordmann@example.no", "Ola12345", ViewModelLocator.MainMenuForMemberKey);
+            _app.SignIn("ola.nordmann@example.no", "Ola12345", ViewModelLocator.MainMenuForMemberKey);
             var page = Open<ActivateCardAdditionInfoViewModel>(ViewModelLocator.ActivateCardAdditionInfoKey, true);
             Assert.Equal(new[] { "1975", "1978" }, page.ListBirthYearResidentModel.Select(r => r.Year));
 
@@ -160,7 +147,7 @@ namespace GarvaVia.Tests.Jobs
         [Fact]
         public void Saved_household_info_updates_the_server_and_the_member_then_opens_the_member_main_menu()
         {
-            SignIn("erik.moe@example.no", "Erik12345", ViewModelLocator.MainMenuForMemberKey);
+            _app.SignIn("erik.moe@example.no", "Erik12345", ViewModelLocator.MainMenuForMemberKey);
             var page = Open<ActivateCardAdditionInfoViewModel>(ViewModelLocator.ActivateCardAdditionInfoKey, true);
             page.Residents = "2";
             _app.Run(() => page.UpdateResidentsYearCommand.Execute(null));
@@ -182,7 +169,7 @@ namespace GarvaVia.Tests.Jobs
         [Fact]
         public void The_new_household_page_checks_only_the_first_Residents_birth_years()
         {
-            SignIn("ola.nordmann@example.no", "Ola12345", ViewModelLocator.MainMenuForMemberKey);
+            _app.SignIn("ola.nordmann@example.no", "Ola12345", ViewModelLocator.MainMenuForMemberKey);
             var page = ServiceLocator.Current.GetInstance<NewActivateCardAdditionInfoViewModel>();
             _app.Run(() => page.ApplyDefaultValue());
             page.Model.NewBirthYearResidents[2].Year = 1850;

@@ -28,12 +28,7 @@ namespace GarvaVia.Tests.Jobs
         /// </summary>
         BonusViewModel OpenBonus(string userName, string password)
         {
-            _app.Run(() => { App.Instance.User = null; App.Instance.Is3User = null; App.Instance.Is3IdToken = null; });
-            _app.Start();
-            _app.UserName = userName;
-            _app.Password = password;
-            _app.Run(() => ((MainMenuForGuestViewModel)_app.Page).LoginButtonClickCommand.Execute(null));
-            Assert.True(_app.WaitFor(() => _app.Navigator.CurrentPageKey == ViewModelLocator.MainMenuForMemberKey));
+            _app.SignIn(userName, password);
             _app.Run(() => ((MainMenuForMemberViewModel)_app.Page).BonusButtonClickCommand.Execute(null));
             _app.Dialogs.Clear();
             _app.DialogAnswer = 0;

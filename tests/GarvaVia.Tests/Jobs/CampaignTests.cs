@@ -21,25 +21,6 @@ namespace GarvaVia.Tests.Jobs
             _app = app;
         }
 
-        void StartAsGuest()
-        {
-            _app.Run(() => { App.Instance.User = null; App.Instance.Is3IdToken = null; });
-            _app.Start();
-        }
-
-        /// <summary>
-        /// Signs in from the guest main menu, as a member does.
-        /// </summary>
-        void SignIn(string userName, string password)
-        {
-            StartAsGuest();
-            _app.UserName = userName;
-            _app.Password = password;
-            _app.Run(() => ((MainMenuForGuestViewModel)_app.Page).LoginButtonClickCommand.Execute(null));
-            // OnLoginSuccess is a task the looper does not track: wait until the member menu is on top.
-            Assert.True(_app.WaitFor(() => _app.Navigator.CurrentPageKey == ViewModelLocator.MainMenuForMemberKey));
-        }
-
         /// <summary>
         /// Opens pageKey and taps the campaign of the page whose link contains link.
         /// </summary>
@@ -54,7 +35,7 @@ namespace GarvaVia.Tests.Jobs
         [Fact]
         public void The_offers_page_shows_Store_and_Ring_before_the_servers_offer_items_and_the_offer_campaigns()
         {
-            StartAsGuest();
+            _app.StartAsGuest();
             _app.Run(() => _app.Navigator.NavigateTo(ViewModelLocator.OfferCampaignKey));
 
             var page = Assert.IsType<OfferCampaignViewModel>(_app.Page);
@@ -66,7 +47,7 @@ namespace GarvaVia.Tests.Jobs
         [Fact]
         public void Campaign_links_open_a_web_page_a_store_with_its_chain_and_a_chain()
         {
-            StartAsGuest();
+            _app.StartAsGuest();
             Assert.True(_app.WaitFor(() => new StoreManager().GetChainFromLocal(3) != null));
 
             TapCampaign(ViewModelLocator.FindHomeKey, "http");
@@ -82,13 +63,13 @@ namespace GarvaVia.Tests.Jobs
         [Fact]
         public void A_page_link_opens_that_page_with_its_product_and_a_page_without_an_id_only_for_a_member()
         {
-            StartAsGuest();
+            _app.StartAsGuest();
             TapCampaign(ViewModelLocator.MemberBenefitsKey, "page=bonus&");
             Assert.Equal(ViewModelLocator.MemberBenefitsKey, _app.Navigator.CurrentPageKey);
             TapCampaign(ViewModelLocator.MemberBenefitsKey, "page=productdetail&id=104");
             Assert.Equal(104, Assert.IsType<ProductDetailsViewModel>(_app.Page).Model.Single().Model.ProductId);
 
-            SignIn("ola.nordmann@example.no", "Ola12345");
+            _app.SignIn("ola.nordmann@example.no", "Ola12345");
             TapCampaign(ViewModelLocator.MemberBenefitsKey, "page=bonus&");
             Assert.IsType<BonusViewModel>(_app.Page);
         }
@@ -119,7 +100,7 @@ namespace GarvaVia.Tests.Jobs
         [Fact]
         public void The_find_home_menu_puts_Tools_third_and_Tools_lists_the_tool_links()
         {
-            StartAsGuest();
+            _app.StartAsGuest();
             _app.Run(() => _app.Navigator.NavigateTo(ViewModelLocator.FindHomeKey));
             var findHome = Assert.IsType<NewFindHomeViewModel>(_app.Page);
             Assert.Equal(new[] { "Finn bolig", "Bli medlem", "VERKTØY", "Forkjøpsrett", "Boligkreditt" }, findHome.MenuItems.Select(i => i.Name));
@@ -133,7 +114,7 @@ namespace GarvaVia.Tests.Jobs
         [Fact]
         public void Ring_shows_the_servers_contact_rows_and_a_request_shows_its_receipt()
         {
-            SignIn("ola.nordmann@example.no", "Ola12345");
+            _app.SignIn("ola.nordmann@example.no", "Ola12345");
             _app.Run(() => _app.Navigator.NavigateTo(ViewModelLocator.RingKey));
             var ring = Assert.IsType<RingViewModel>(_app.Page);
             Assert.Equal(new[] { "3", "4", "2" }, ring.Model.Select(r => r.ChainId));

@@ -30,12 +30,7 @@ namespace GarvaVia.Tests.Jobs
         /// </summary>
         void SignInWithAccounts(params string[] numbers)
         {
-            _app.Run(() => { App.Instance.User = null; App.Instance.Is3User = null; App.Instance.Is3IdToken = null; });
-            _app.Start();
-            _app.UserName = "liv.dahl@example.no";
-            _app.Password = "Liv12345";
-            _app.Run(() => ((MainMenuForGuestViewModel)_app.Page).LoginButtonClickCommand.Execute(null));
-            Assert.True(_app.WaitFor(() => _app.Navigator.CurrentPageKey == ViewModelLocator.MainMenuForMemberKey));
+            _app.SignIn("liv.dahl@example.no", "Liv12345");
             Assert.True(Cards.SaveCards(numbers.Select((n, i) => new CreditCard { CardNumber = n, IsPayoutAccount = i == 0 }).ToList()).Result.Success);
         }
 

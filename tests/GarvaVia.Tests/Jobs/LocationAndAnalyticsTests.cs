@@ -54,11 +54,7 @@ namespace GarvaVia.Tests.Jobs
         [Fact]
         public void Leaving_a_screen_records_its_view_with_the_screen_id_member_and_device()
         {
-            _app.Run(() => { App.Instance.User = null; App.Instance.Is3IdToken = null; });
-            _app.Start();
-            _app.UserName = "ola.nordmann@example.no";
-            _app.Password = "Ola12345";
-            _app.Run(() => ((MainMenuForGuestViewModel)_app.Page).LoginButtonClickCommand.Execute(null));
+            _app.SignIn("ola.nordmann@example.no", "Ola12345");
             int from = EventCount();
 
             VisitContact();

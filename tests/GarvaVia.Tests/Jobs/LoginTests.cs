@@ -23,24 +23,10 @@ namespace GarvaVia.Tests.Jobs
             _app = app;
         }
 
-        /// <summary>
-        /// From a guest start, taps the login button and signs in at the sign-in screen; the login
-        /// goes on after the tokens come, so this waits until pageKey is on top.
-        /// </summary>
-        void SignIn(string userName, string password, string pageKey)
-        {
-            _app.Run(() => { App.Instance.User = null; App.Instance.Is3User = null; App.Instance.Is3IdToken = null; });
-            _app.Start();
-            _app.UserName = userName;
-            _app.Password = password;
-            _app.Run(() => ((MainMenuForGuestViewModel)_app.Page).LoginButtonClickCommand.Execute(null));
-            Assert.True(_app.WaitFor(() => _app.Navigator.CurrentPageKey == pageKey), "on " + _app.Navigator.CurrentPageKey);
-        }
-
         [Fact]
         public void An_activated_member_is_stored_and_gets_the_member_main_menu()
         {
-            SignIn("ola.nordmann@example.no", "Ola12345", ViewModelLocator.MainMenuForMemberKey);
+            _app.SignIn("ola.nordmann@example.no", "Ola12345", ViewModelLocator.MainMenuForMemberKey);
 
             Assert.IsType<MainMenuForMemberViewModel>(_app.Page);
             Assert.Equal("1001", App.Instance.User.UserId);
@@ -51,7 +37,7 @@ namespace GarvaVia.Tests.Jobs
         public void A_pending_page_opens_above_the_member_main_menu_once()
         {
             ViewModelLocator.NavigateAfterLoggedIn = ViewModelLocator.MembershipCardKey;
-            SignIn("ola.nordmann@example.no", "Ola12345", ViewModelLocator.MembershipCardKey);
+            _app.SignIn("ola.nordmann@example.no", "Ola12345", ViewModelLocator.MembershipCardKey);
 
             Assert.Equal("", ViewModelLocator.NavigateAfterLoggedIn);
             _app.Run(() => _app.Navigator.GoBack());
@@ -61,7 +47,7 @@ namespace GarvaVia.Tests.Jobs
         [Fact]
         public void A_member_not_yet_activated_gets_the_read_only_activation_with_the_Is3_profile()
         {
-            SignIn("kari.hansen@example.no", "Kari12345", ViewModelLocator.ActivateCardReadOnlyKey);
+            _app.SignIn("kari.hansen@example.no", "Kari12345", ViewModelLocator.ActivateCardReadOnlyKey);
 
             var page = Assert.IsType<ActivateCardReadOnlyViewModel>(_app.Page);
             Assert.Equal("kari.hansen@example.no", page.Model.Email);
@@ -72,7 +58,7 @@ namespace GarvaVia.Tests.Jobs
         public void An_Is3_login_that_matches_no_member_is_logged_out_and_told_to_call_the_company()
         {
             int dialogs = _app.Dialogs.Count;
-            SignIn("ukjent@example.no", "Ukjent123", ViewModelLocator.MainMenuForGuestKey);
+            _app.SignIn("ukjent@example.no", "Ukjent123", ViewModelLocator.MainMenuForGuestKey);
 
             Assert.True(_app.WaitFor(() => _app.Dialogs.Count > dialogs && App.Instance.Is3IdToken == null));
             Assert.Contains("Vi fant ikke noe medlemskap med mobilnummer 99887766 og fødselsdato 30.06.1985", _app.Dialogs[dialogs]);
@@ -83,7 +69,7 @@ namespace GarvaVia.Tests.Jobs
         public void A_wrong_password_is_told_and_stores_no_member()
         {
             int dialogs = _app.Dialogs.Count;
-            SignIn("ola.nordmann@example.no", "feil", ViewModelLocator.MainMenuForGuestKey);
+            _app.SignIn("ola.nordmann@example.no", "feil", ViewModelLocator.MainMenuForGuestKey);
 
             Assert.True(_app.WaitFor(() => _app.Dialogs.Count > dialogs));
             Assert.Null(App.Instance.User);
@@ -110,7 +96,7 @@ namespace GarvaVia.Tests.Jobs
         [Fact]
         public async Task Logout_from_my_page_ends_the_Is3_session_and_clears_the_member()
         {
-            SignIn("ola.nordmann@example.no", "Ola12345", ViewModelLocator.MainMenuForMemberKey);
+            _app.SignIn("ola.nordmann@example.no", "Ola12345", ViewModelLocator.MainMenuForMemberKey);
             string token = App.Instance.Is3IdToken.Token;
             _app.Run(() => _app.Navigator.NavigateTo(ViewModelLocator.MyPageKey));
             _app.Run(() => ((MyPageViewModel)_app.Page).LogoutCommand.Execute(null));
@@ -127,7 +113,7 @@ namespace GarvaVia.Tests.Jobs
         [Fact]
         public void An_Is3_token_the_server_no_longer_knows_forces_a_logout()
         {
-            SignIn("ola.nordmann@example.no", "Ola12345", ViewModelLocator.MainMenuForMemberKey);
+            _app.SignIn("ola.nordmann@example.no", "Ola12345", ViewModelLocator.MainMenuForMemberKey);
             _app.Run(() =>
             {
                 App.Instance.Is3IdToken = new Is3IdToken { Token = "stale" };

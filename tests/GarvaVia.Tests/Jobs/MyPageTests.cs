@@ -26,12 +26,7 @@ namespace GarvaVia.Tests.Jobs
         /// </summary>
         void SignIn()
         {
-            _app.Run(() => { App.Instance.User = null; App.Instance.Is3User = null; App.Instance.Is3IdToken = null; });
-            _app.Start();
-            _app.UserName = "ola.nordmann@example.no";
-            _app.Password = "Ola12345";
-            _app.Run(() => ((MainMenuForGuestViewModel)_app.Page).LoginButtonClickCommand.Execute(null));
-            Assert.True(_app.WaitFor(() => _app.Navigator.CurrentPageKey == ViewModelLocator.MainMenuForMemberKey));
+            _app.SignIn("ola.nordmann@example.no", "Ola12345");
         }
 
         MyPageViewModel OpenMyPage()

@@ -70,6 +70,29 @@ namespace GarvaVia.Tests.Support
         }
 
         /// <summary>
+        /// A new start as a guest: no member, Is3 user or token stored.
+        /// </summary>
+        public void StartAsGuest()
+        {
+            Run(() => { GarvaVia.App.Instance.User = null; GarvaVia.App.Instance.Is3User = null; GarvaVia.App.Instance.Is3IdToken = null; });
+            Start();
+        }
+
+        /// <summary>
+        /// From a guest start, taps the login button and signs in at the sign-in screen as UserName and
+        /// Password; the login goes on after the tokens come (a task no one awaits), so this waits until
+        /// pageKey is on top.
+        /// </summary>
+        public void SignIn(string userName, string password, string pageKey = ViewModelLocator.MainMenuForMemberKey)
+        {
+            StartAsGuest();
+            UserName = userName;
+            Password = password;
+            Run(() => ((MainMenuForGuestViewModel)Page).LoginButtonClickCommand.Execute(null));
+            Assert.True(WaitFor(() => Navigator.CurrentPageKey == pageKey), "on " + Navigator.CurrentPageKey);
+        }
+
+        /// <summary>
         /// Keeps the looper running until condition holds, for work no one awaits; at most 10 s.
         /// </summary>
         public bool WaitFor(Func<bool> condition)
