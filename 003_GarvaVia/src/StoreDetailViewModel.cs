@@ -1,4 +1,6 @@
+using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Ioc;
+using GarvaVia.ViewModel;
 
 namespace GarvaVia
 {
@@ -9,11 +11,29 @@ namespace GarvaVia
     public class StoreDetailViewModel : BaseViewModel<Store>
     {
         private Chain _chain;
+        private RelayCommand _openMapCommand;
+        private RelayCommand _openProductsCommand;
 
         public Chain Chain
         {
             get { return _chain; }
             set { Set(() => Chain, ref _chain, value); }
+        }
+
+        public RelayCommand OpenMapCommand
+        {
+            get
+            {
+                return DoCommand(ref _openMapCommand, () => { Navigator.NavigateTo(ViewModelLocator.StoreMapKey, new StoreMapViewModel(Model)); });
+            }
+        }
+
+        public RelayCommand OpenProductsCommand
+        {
+            get
+            {
+                return DoCommand(ref _openProductsCommand, () => { Navigator.NavigateTo(ViewModelLocator.StoreProductsKey, new StoreProductsViewModel(Navigator) { StoreId = Model.StoreId }); });
+            }
         }
 
         [PreferredConstructor]

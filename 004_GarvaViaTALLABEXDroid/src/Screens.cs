@@ -9,6 +9,7 @@ namespace GarvaVia.TALLABEX.Droid
     /// What the Android screens do with their view models: a page that comes on top runs
     /// ApplyDefaultValue (a main menu then loads its campaign slider, a link page takes its URL,
     /// my page loads the profile and bank accounts and binds each resident row (InitCommand), the
+    /// credit-card page loads the accounts, the benefit search loads the chains, the
     /// card activation's bank-account page loads the cards and its additional-info page the profile
     /// (both take a return page key as parameter; the latter binds its resident rows too), the
     /// login change shows Is3's profile editor and runs the Action it was opened with when it closes,
@@ -65,6 +66,8 @@ namespace GarvaVia.TALLABEX.Droid
             _page?.ApplyDefaultValue();
             (_page as StaticMainMenuViewModel)?.LoadCampaignsCommand.Execute(null);
             (_page as DynamicMainMenuViewModel)?.LoadCampaignsCommand.Execute(null);
+            (_page as CreditCardViewModel)?.InitCommand.Execute(null);
+            (_page as SearchBenefitsViewModel)?.LoadData.Execute(null);
             if (_page is MyPageViewModel myPage)
             {
                 myPage.ListAntalViewModel.CollectionChanged -= BindRows;

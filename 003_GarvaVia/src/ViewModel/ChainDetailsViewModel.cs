@@ -1,3 +1,4 @@
+using GalaSoft.MvvmLight.Command;
 using GarvaVia.Helpers;
 
 namespace GarvaVia.ViewModel
@@ -7,7 +8,17 @@ namespace GarvaVia.ViewModel
     /// </summary>
     public class ChainDetailsViewModel : BaseViewModel<Chain>
     {
+        private RelayCommand _openMapCommand;
+
         public OptimizedObservableCollection<StoreViewModel> Stores { get; set; }
+
+        public RelayCommand OpenMapCommand
+        {
+            get
+            {
+                return DoCommand(ref _openMapCommand, () => { Navigator.NavigateTo(ViewModelLocator.ChainMapKey, new StoreMapViewModel(Navigator) { Stores = Stores }); });
+            }
+        }
 
         public ChainDetailsViewModel(Chain chain) : base(chain)
         {

@@ -65,6 +65,30 @@ namespace GarvaVia.Tests.Jobs
         }
 
         [Fact]
+        public void A_store_page_opens_its_map_and_its_offers_and_a_chain_page_the_map_of_its_stores()
+        {
+            var chainList = OpenChainList();
+            _app.Run(() => chainList.StoresCommand.Execute(null));
+            var stores = Assert.IsType<StoreListViewModel>(_app.Page);
+            _app.Run(() => stores.ShowStoreDetailCommand.Execute(stores.Model.ToList().FindIndex(s => s.Model.StoreId == 1)));
+            var store = Assert.IsType<StoreDetailViewModel>(_app.Page);
+
+            _app.Run(() => store.OpenMapCommand.Execute(null));
+            Assert.Equal("Malingsbua Grünerløkka", Assert.IsType<StoreMapViewModel>(_app.Page).Model.Name);
+            _app.Run(() => _app.Navigator.GoBack());
+            _app.Run(() => store.OpenProductsCommand.Execute(null));
+            var products = Assert.IsType<StoreProductsViewModel>(_app.Page);
+            Assert.Equal(new[] { 102, 101 }, products.Model.Select(p => p.Model.ProductId));
+            _app.Run(() => products.ActionIndexChangedCommand.Execute(1));
+            Assert.Equal(new[] { 101, 102 }, products.Model.Select(p => p.Model.ProductId));
+
+            _app.Run(() => chainList.ShowChainDetailCommand.Execute(IndexOfChain(chainList, 1)));
+            _app.Run(() => Assert.IsType<ChainDetailsViewModel>(_app.Page).OpenMapCommand.Execute(null));
+            Assert.Equal(ViewModelLocator.ChainMapKey, _app.Navigator.CurrentPageKey);
+            Assert.Equal(new[] { 1, 2, 3 }, Assert.IsType<StoreMapViewModel>(_app.Page).Stores.Select(s => s.Model.StoreId).OrderBy(id => id));
+        }
+
+        [Fact]
         public void A_chains_row_opens_the_offers_of_that_chains_stores()
         {
             var chainList = OpenChainList();
@@ -97,7 +121,6 @@ namespace GarvaVia.Tests.Jobs
             _app.Start();
             _app.Run(() => _app.Navigator.NavigateTo(ViewModelLocator.SearchBenefits));
             var search = Assert.IsType<SearchBenefitsViewModel>(_app.Page);
-            _app.Run(() => search.LoadData.Execute(null));
 
             _app.Run(() => search.SearchCommand.Execute("SMARTHUS"));
 

@@ -38,9 +38,7 @@ namespace GarvaVia.Tests.Jobs
         {
             _app.Dialogs.Clear();
             _app.Run(() => _app.Navigator.NavigateTo(ViewModelLocator.CreditCardKey));
-            var page = Assert.IsType<CreditCardViewModel>(_app.Page);
-            _app.Run(() => page.InitCommand.Execute(null));
-            return page;
+            return Assert.IsType<CreditCardViewModel>(_app.Page);
         }
 
         static IEnumerable<string> ServerAccounts()
