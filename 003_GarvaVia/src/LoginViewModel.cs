@@ -60,6 +60,8 @@ namespace GarvaVia
                         return;
                     }
 
+                    // Member calls are authorised by the session's token, as after an Is3 sign-in.
+                    BaseApp<User>.Instance.Is3IdToken = response.Data.Token;
                     if (response.Data.User.IsActivated)
                     {
                         new LoginContext(new ActivatedUserState()) { User = response.Data.User }.Request();

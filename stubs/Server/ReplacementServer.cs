@@ -85,7 +85,10 @@ namespace GarvaVia.Server
                     if (member == null || Text(member, "password") != Text(body, "Password"))
                         return Fail(c, 1001, "Feil brukernavn eller passord.");
                     member["user"]["lastlogin"] = Now();
-                    return Ok(c, new JsonObject { ["user"] = member["user"].DeepClone() });
+                    // The session the member's calls are then authorised by, as an Is3 sign-in's.
+                    var session = data.StartSession(member);
+                    var token = new JsonObject { ["idtoken"] = session.IdToken, ["token"] = session.AccessToken, ["refreshtoken"] = session.RefreshToken };
+                    return Ok(c, new JsonObject { ["user"] = member["user"].DeepClone(), ["token"] = token });
                 });
             });
 
@@ -106,7 +109,8 @@ namespace GarvaVia.Server
                 var body = await ReadBody(c);
                 return WithMember(c, data, m =>
                 {
-                    if (Text(body, "oldpassword") != Text(m, "password"))
+                    // An old password is checked when one is sent (an Is3 sign-in leaves the app none).
+                    if (!string.IsNullOrEmpty(Text(body, "oldpassword")) && Text(body, "oldpassword") != Text(m, "password"))
                         return Fail(c, 1041, "Det gamle passordet er feil.");
                     if (string.IsNullOrEmpty(Text(body, "newpassword")))
                         return Fail(c, 1042, "Skriv inn et nytt passord.");
@@ -258,32 +262,6 @@ namespace GarvaVia.Server
                 });
             });
 
-            api.MapGet("card/image", (HttpContext c, string memberCardId) => WithMember(c, data, m =>
-            {
-                if (!string.IsNullOrEmpty(memberCardId) && memberCardId != Text(m["user"], "membershipcardnumber"))
-                    return Fail(c, 1050, "Ukjent medlemskort.");
-                return Send(c, new JsonObject
-                {
-                    ["success"] = true,
-                    ["error"] = null,
-                    ["CardImage"] = Text(data.Company, "cardimage"),
-                    ["CardSticker"] = Text(data.Root, "cardsticker")
-                });
-            }));
-
-            api.MapGet("card/info", (HttpContext c, string memberCardId) => WithMember(c, data, m =>
-            {
-                var user = m["user"];
-                if (!string.IsNullOrEmpty(memberCardId) && memberCardId != Text(user, "membershipcardnumber"))
-                    return Fail(c, 1050, "Ukjent medlemskort.");
-                return Ok(c, new JsonObject
-                {
-                    ["MemberCardId"] = Text(user, "membershipcardnumber"),
-                    ["Money"] = Number(user, "bonus"),
-                    ["UserId"] = Text(user, "id"),
-                    ["CompanyId"] = Text(data.Company, "id")
-                });
-            }));
             #endregion
 
             #region Bonus

@@ -48,6 +48,14 @@ namespace GarvaVia.Server
                 Root = JsonNode.Parse(stream).AsObject();
             }
             Root["devices"] ??= new JsonArray();
+            // Each product's rank by title and by end time, which the app's Alpha and Recent orders sort on.
+            var products = List("products");
+            int rank = 1;
+            foreach (var product in products.OrderBy(p => Text(p, "title"), StringComparer.CurrentCultureIgnoreCase).ToList())
+                product["titleorder"] = rank++;
+            rank = 1;
+            foreach (var product in products.OrderBy(p => Date(p, "endtime")).ToList())
+                product["endtimeorder"] = rank++;
         }
 
         public JsonObject Company => Root["company"].AsObject();

@@ -6,5 +6,11 @@ namespace GarvaVia.DAL
 	{
 		[JsonProperty("user")]
 		public User User { get; set; }
+
+		/// <summary>
+		/// The session the password login starts (the Is3 check sends none).
+		/// </summary>
+		[JsonProperty("token")]
+		public Is3IdToken Token { get; set; }
 	}
 }

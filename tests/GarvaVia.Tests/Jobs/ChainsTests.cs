@@ -48,6 +48,17 @@ namespace GarvaVia.Tests.Jobs
         }
 
         [Fact]
+        public void The_offers_sort_by_title_and_latest_end_time()
+        {
+            var chainList = OpenChainList();
+
+            _app.Run(() => chainList.ActionIndexChangedCommand.Execute(1));
+            Assert.Equal(new[] { "Rabatt på varmepumpe", "Smarthus-pakke", "Strøm til medlemspris" }, chainList.FilterProducts.Select(p => p.Model.Name));
+            _app.Run(() => chainList.ActionIndexChangedCommand.Execute(0));
+            Assert.Equal(new[] { 108, 107, 106 }, chainList.FilterProducts.Select(p => p.Model.ProductId));
+        }
+
+        [Fact]
         public void A_chain_with_several_stores_opens_the_chain_page_and_one_with_a_single_store_that_store()
         {
             var chainList = OpenChainList();

@@ -91,6 +91,10 @@ namespace GarvaVia.Tests.Jobs
             _app.Run(() => page.LoginCommand.Execute(null));
             Assert.Equal(ViewModelLocator.MainMenuForMemberKey, _app.Navigator.CurrentPageKey);
             Assert.Equal("1001", App.Instance.User.UserId);
+
+            // The member's calls are authorised by the session the login started.
+            _app.Run(() => ((MainMenuForMemberViewModel)_app.Page).BonusButtonClickCommand.Execute(null));
+            Assert.Equal(1250.5, Assert.IsType<BonusViewModel>(_app.Page).Money);
         }
 
         [Fact]

@@ -85,6 +85,20 @@ namespace GarvaVia.Tests.Jobs
         }
 
         [Fact]
+        public void A_new_password_saved_on_my_page_is_the_one_the_next_sign_in_takes()
+        {
+            // Then back, for the other tests.
+            foreach (var (password, next) in new[] { ("Ola12345", "Nytt12345"), ("Nytt12345", "Ola12345") })
+            {
+                _app.SignIn("ola.nordmann@example.no", password);
+                var page = OpenMyPage();
+                _app.Run(() => page.EditCommand.Execute(null));
+                page.Password = page.ConfirmPassword = next;
+                Assert.True(Save(page));
+            }
+        }
+
+        [Fact]
         public void My_page_save_refuses_invalid_input_with_its_messages_and_keeps_editing()
         {
             SignIn();
