@@ -88,12 +88,10 @@ namespace GarvaVia
         }
 
         /// <summary>
-        /// Called by the view when the screen is left. Sends the generic "View" event; overrides add
-        /// the event of their own screen.
+        /// Called by the view when the screen is left; overrides send the event of their own screen.
         /// </summary>
         public virtual void SendUserBehavior(DateTime timeAccess, TimeSpan timeStay)
         {
-            KeenManager.Keen.SendScreenBehavior(KeenManager.BehaviorType_View, null, null, null, null, timeAccess, timeStay, KeenManager.BehaviorType_View);
         }
 
         /// <summary>
@@ -116,8 +114,8 @@ namespace GarvaVia
         }
 
         /// <summary>
-        /// Tells the servers while the tokens are still stored, clears the tokens, the Is3 profile and
-        /// the member, then opens the guest menu with a cleared history. navigationParameter is the
+        /// Tells the servers while the tokens are still stored, clears the tokens, the Is3 profile, the
+        /// member and the member's locally kept accounts and bonus transactions, then opens the guest menu with a cleared history. navigationParameter is the
         /// parameter of that navigation, as in CreditCardViewModel's logout.
         /// </summary>
         public async Task LogOut(bool navigationParameter)
@@ -129,6 +127,8 @@ namespace GarvaVia
             BaseApp<User>.Instance.Is3IdToken = null;
             BaseApp<User>.Instance.Is3User = null;
             BaseApp<User>.Instance.User = null;
+            await new CreditCardManager().DeleteAllLocalCards();
+            ServiceLocator.Current.GetInstance<BaseSQLiteRepository>().DeleteAll<BonusTransaction>();
 
             Loading.Hide();
             Navigator.ClearAndNavigateTo(ViewModelLocator.MainMenuForGuestKey, navigationParameter);

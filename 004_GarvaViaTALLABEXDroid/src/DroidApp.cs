@@ -48,7 +48,6 @@ namespace GarvaVia.TALLABEX.Droid
         public DialogService Dialogs { get; } = new DialogService();
         public LoadingService Loading { get; } = new LoadingService();
         public NetworkDetector Network { get; } = new NetworkDetector();
-        public Browser Browser { get; } = new Browser();
         public LoginScreen Login { get; } = new LoginScreen();
         public PushService Push { get; } = new PushService();
         public Screens Screens { get; private set; }
@@ -67,7 +66,6 @@ namespace GarvaVia.TALLABEX.Droid
             SimpleIoc.Default.Register<ILoadingService>(() => Loading);
             SimpleIoc.Default.Register<INetworkDetector>(() => Network);
             SimpleIoc.Default.Register<IErrorHandler>(() => ErrorHandler.Instance);
-            SimpleIoc.Default.Register<IBrowser>(() => Browser);
 
             RegisterSQLDataStorage();
             SimpleIoc.Default.Register<BaseSQLiteRepository>();

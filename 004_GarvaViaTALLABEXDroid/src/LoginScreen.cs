@@ -5,14 +5,16 @@ using CommonServiceLocator;
 using GalaSoft.MvvmLight.Views;
 using GarvaVia.DAL;
 using GarvaVia.Messenger;
+using GarvaVia.ViewModel;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 namespace GarvaVia.TALLABEX.Droid
 {
     /// <summary>
-    /// The Is3 sign-in screen's part: on OpenLoginActivityMessage it asks Credentials for username
-    /// and password, gets the tokens from Is3Config.TOKEN_ENDPOINT (password grant) and sends
+    /// The Is3 sign-in screen's part: on OpenLoginActivityMessage it sets up the screen's model
+    /// (IS3LoginViewModel), asks Credentials for username and password, gets the tokens from the
+    /// model's AccessTokenUrl (password grant, with its client id, secret and scope) and sends
     /// OnLoginCompleteMessage with them. A refused sign-in is shown as a dialog.
     /// </summary>
     public class LoginScreen
@@ -26,17 +28,20 @@ namespace GarvaVia.TALLABEX.Droid
 
         private async void SignIn()
         {
+            var screen = ServiceLocator.Current.GetInstance<IS3LoginViewModel>();
+            screen.ApplyDefaultValue();
+            Is3LoginRequest request = screen.Model;
             var (userName, password) = Credentials();
             var form = new FormUrlEncodedContent(new Dictionary<string, string>
             {
                 ["grant_type"] = "password",
                 ["username"] = userName,
                 ["password"] = password,
-                ["client_id"] = Is3Config.CLIENT_ID,
-                ["client_secret"] = Is3Config.CLIENT_SECRET,
-                ["scope"] = "openid profile offline_access"
+                ["client_id"] = request.ClientId,
+                ["client_secret"] = request.ClientSecret,
+                ["scope"] = request.Scope
             });
-            HttpResponseMessage response = await App.Instance.GetHttpClient().PostAsync(Is3Config.TOKEN_ENDPOINT, form);
+            HttpResponseMessage response = await App.Instance.GetHttpClient().PostAsync(request.AccessTokenUrl, form);
             string body = await response.Content.ReadAsStringAsync();
             if (!response.IsSuccessStatusCode)
             {

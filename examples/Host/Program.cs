@@ -1,6 +1,6 @@
 // The Android screens' part, as a console: starts the app (App.Init<DroidApp>(), then the Splash
 // page), shows each page's view model and takes typed lines (also piped from a file):
-//   go KEY [param] | set Property value | do CommandName [param] | show | back | keen | quit
+//   go KEY [param] | set Property value | do CommandName [param] | show | back | keen | wifi on|off | quit
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -28,7 +28,6 @@ looper.Run(() =>
     app.Login.Credentials = () => (Ask("username"), Ask("password"));
     app.Navigator.PageChanged += (sender, e) => Console.WriteLine("-> " + e.Key + (e.Parameter == null ? "" : " (" + e.Parameter + ")"));
     app.Navigator.ExternalAppOpened += url => Console.WriteLine("[external app] " + url);
-    app.Browser.Opened += url => Console.WriteLine("[browser] " + url);
     app.Navigator.NavigateTo(ViewModelLocator.SplashKey);
 });
 Show();
@@ -56,7 +55,8 @@ while (true)
             case "do": looper.Run(() => Do(viewModel, words[1], words.Length > 2 ? words[2] : null)); break;
             case "show": shownViewModel = null; break;
             case "keen": PrintKeen(); continue;
-            default: Console.WriteLine("go KEY [param] | set Property value | do CommandName [param] | show | back | keen | quit"); continue;
+            case "wifi": app.Network.IsWifiConnected = words.Length > 1 && words[1] == "on"; continue;
+            default: Console.WriteLine("go KEY [param] | set Property value | do CommandName [param] | show | back | keen | wifi on|off | quit"); continue;
         }
     }
     catch (Exception ex)

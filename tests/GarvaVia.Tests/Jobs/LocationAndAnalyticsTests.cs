@@ -52,7 +52,7 @@ namespace GarvaVia.Tests.Jobs
         }
 
         [Fact]
-        public void Leaving_a_screen_records_its_view_with_the_screen_id_member_and_device()
+        public void Leaving_a_screen_records_one_view_with_the_screen_id_member_and_device()
         {
             _app.SignIn("ola.nordmann@example.no", "Ola12345");
             int from = EventCount();
@@ -60,6 +60,7 @@ namespace GarvaVia.Tests.Jobs
             VisitContact();
 
             Assert.True(_app.WaitFor(() => Views(from, "Contact").Length == 1));
+            Assert.Empty(Views(from, KeenManager.BehaviorType_View));
             var body = Views(from, "Contact")[0];
             Assert.Equal("FCC59EC9-3C19-4540-B78A-C5D2B20ABF7B", (string)body["UserBehavior"]["ScreenId"]);
             Assert.Equal("View", (string)body["UserBehavior"]["BehaviorType"]);

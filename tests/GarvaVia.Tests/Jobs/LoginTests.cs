@@ -98,17 +98,19 @@ namespace GarvaVia.Tests.Jobs
         }
 
         [Fact]
-        public async Task Logout_from_my_page_ends_the_Is3_session_and_clears_the_member()
+        public async Task Logout_from_my_page_ends_the_Is3_session_and_clears_the_member_and_his_accounts()
         {
             _app.SignIn("ola.nordmann@example.no", "Ola12345", ViewModelLocator.MainMenuForMemberKey);
             string token = App.Instance.Is3IdToken.Token;
             _app.Run(() => _app.Navigator.NavigateTo(ViewModelLocator.MyPageKey));
+            Assert.NotEmpty(new CreditCardManager().GetCardLocals());
             _app.Run(() => ((MyPageViewModel)_app.Page).LogoutCommand.Execute(null));
 
             Assert.True(_app.WaitFor(() => _app.Navigator.CurrentPageKey == ViewModelLocator.MainMenuForGuestKey));
             Assert.Null(App.Instance.User);
             Assert.Null(App.Instance.Is3User);
             Assert.Null(App.Instance.Is3IdToken);
+            Assert.Empty(new CreditCardManager().GetCardLocals());
             var userinfo = new HttpRequestMessage(HttpMethod.Get, Is3Config.USERINFO_ENDPOINT);
             userinfo.Headers.Authorization = new AuthenticationHeaderValue("Bearer", token);
             Assert.Equal(HttpStatusCode.Unauthorized, (await new HttpClient().SendAsync(userinfo)).StatusCode);
