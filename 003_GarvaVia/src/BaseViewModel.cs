@@ -115,8 +115,9 @@ namespace GarvaVia
 
         /// <summary>
         /// Tells the servers while the tokens are still stored, clears the tokens, the Is3 profile, the
-        /// member and the member's locally kept accounts and bonus transactions, then opens the guest menu with a cleared history. navigationParameter is the
-        /// parameter of that navigation, as in CreditCardViewModel's logout.
+        /// member and the member's locally kept accounts and bonus transactions, then opens the guest
+        /// menu with a cleared history. navigationParameter is the parameter of that navigation, as
+        /// in CreditCardViewModel's logout.
         /// </summary>
         public async Task LogOut(bool navigationParameter)
         {
