@@ -20,12 +20,14 @@ namespace GarvaVia.Tests.Jobs
         }
 
         /// <summary>
-        /// A guest start with no picked location, then the chain list as a pull to refresh reloads it.
+        /// A guest start with no picked location; once the guest menu's background load (no one awaits
+        /// it) has stored the offers, the chain list as a pull to refresh reloads it.
         /// </summary>
         ChainListViewModel OpenChainList()
         {
-            _app.Run(() => { App.Instance.User = null; App.Instance.Is3IdToken = null; new UserManager().SaveLocationPicker(new LocationPicker()); });
+            _app.Run(() => { App.Instance.User = null; App.Instance.Is3IdToken = null; new UserManager().SaveLocationPicker(new LocationPicker()); new ProductManager().DeleteAllProducts(); });
             _app.Start();
+            Assert.True(_app.WaitFor(() => new ProductManager().GetProductsFromLocal().Count > 0));
             _app.Run(() => _app.Navigator.NavigateTo(ViewModelLocator.ChainListKey));
             var chainList = Assert.IsType<ChainListViewModel>(_app.Page);
             _app.Run(() => chainList.LoadProductsCommand.Execute(null));
