@@ -93,7 +93,7 @@ namespace GarvaVia
         {
             var theta = lon1 - lon2;
             var dist = Math.Sin(Deg2rad(lat1)) * Math.Sin(Deg2rad(lat2)) + Math.Cos(Deg2rad(lat1)) * Math.Cos(Deg2rad(lat2)) * Math.Cos(Deg2rad(theta));
-            dist = Math.Acos(dist);
+            dist = Math.Acos(Math.Min(dist, 1));
             dist = Rad2deg(dist);
             dist = dist * 60 * 1.1515;
             if (unit == 'K')

@@ -164,8 +164,13 @@ namespace GarvaVia
 
                             _loading.Hide();
 
-                            // Needs creditCardResponse.Data to be non-null, because the card
-                            // number is put into the confirmation text.
+                            // The card number is put into the confirmation text; with no payout
+                            // card the member is offered the bank account page instead.
+                            if (creditCardResponse.Data == null)
+                            {
+                                await PayoutCreditCardIsEmtpy(AppResources.ErrorCreditCardEmpty);
+                                return;
+                            }
                             await Dialog.ShowMessage(String.Format(AppResources.CashBonusConfirm, 
                                                                    creditCardResponse.Data.CardNumber),
                                                      AppResources.LabelNotice, AppResources.ButtonOK, AppResources.ButtonCancel,
@@ -217,6 +222,10 @@ namespace GarvaVia
                                     }
                                 });
                         }
+                    }
+                    else
+                    {
+                        await Dialog.ShowMessage(AppResources.ErrorSorryTryAgain, AppResources.ErrorLabel);
                     }
 				});
 			}

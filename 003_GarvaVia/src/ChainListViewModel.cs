@@ -66,11 +66,16 @@ namespace GarvaVia
         {
             get
             {
-                // An empty list is rebuilt from Model on every read. When location filtering
-                // yields nothing, each read repeats the filtering.
-                if (_filterProducts == null || _filterProducts.Count == 0)
+                // An empty list is refilled from Model in place on every read, so a view bound to
+                // it sees the products. When location filtering yields nothing, each read repeats
+                // the filtering.
+                if (_filterProducts == null)
                 {
                     _filterProducts = GetFilterProductListByLocation(Model.ToList());
+                }
+                else if (_filterProducts.Count == 0)
+                {
+                    _filterProducts.Reset(GetFilterProductListByLocation(Model.ToList()));
                 }
                 return _filterProducts;
             }

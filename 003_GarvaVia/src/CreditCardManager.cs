@@ -23,7 +23,7 @@ namespace GarvaVia
 					response.Data.Sort((card1, card2) => {
 						// The payout card sorts first, and the remaining cards sort by ascending
 						// ServerId.
-						return card1.IsPayoutAccount ? -1 : (card2.IsPayoutAccount ? 1 : (card1.ServerId > card2.ServerId ? 1 : -1));
+						return card1.IsPayoutAccount != card2.IsPayoutAccount ? (card1.IsPayoutAccount ? -1 : 1) : card1.ServerId.CompareTo(card2.ServerId);
 					});
 				}else{
 					// A null list is replaced with an empty one so callers can iterate without a
@@ -44,7 +44,7 @@ namespace GarvaVia
 				var response = ServiceManager.SaveCreditCard(request);
 				if(response.Data != null){
 					response.Data.Sort((card1, card2) => {
-						return card1.IsPayoutAccount ? -1 : (card2.IsPayoutAccount ? 1 : (card1.ServerId > card2.ServerId ? 1 : -1));
+						return card1.IsPayoutAccount != card2.IsPayoutAccount ? (card1.IsPayoutAccount ? -1 : 1) : card1.ServerId.CompareTo(card2.ServerId);
 					});
 				}else{
 					response.Data = new List<CreditCard>();
@@ -83,7 +83,7 @@ namespace GarvaVia
 			localCards.Sort ((card1, card2) => {
 				// Only the payout flag decides the order here. List.Sort is unstable, so the other
 				// cards have no fixed order.
-				return card1.IsPayoutAccount ? -1 : (card2.IsPayoutAccount ? 1 : 0);
+				return card1.IsPayoutAccount == card2.IsPayoutAccount ? 0 : (card1.IsPayoutAccount ? -1 : 1);
 			});
 			return localCards;
 		}

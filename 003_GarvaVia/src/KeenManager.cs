@@ -223,9 +223,8 @@ namespace GarvaVia
 			// failure is swallowed.
 			Task.Run (() => {
 				try {
-					// A null screen gives a null ScreenId. SpecifyKind only relabels the time as
-					// UTC without converting it, so a DateTime.Now value is sent as local clock
-					// time marked UTC. The "hh" format keeps only the hours component: 90 seconds
+					// A null screen gives a null ScreenId. The access time is converted to UTC;
+					// a time of unspecified kind counts as local. The "hh" format keeps only the hours component: 90 seconds
 					// gives "00:01:30", and 1 day 2 hours gives "02:00:00".
 					var behavior = new UserBehavior {
 						ScreenId = screen == null ? null : KeenDicts[screen],
@@ -235,7 +234,7 @@ namespace GarvaVia
 						ItemType = itemType,
 						ItemGuid = itemGuid,
 						BehaviorType = behaviorType,
-						AccessTime = DateTime.SpecifyKind(timeAccess, DateTimeKind.Utc),
+						AccessTime = timeAccess.ToUniversalTime(),
 						TimeStay = timeStay.ToString($@"hh\:mm\:ss")
 					};
 					SendScreenBehaviorEvent (behavior, keenProduct, keenStore);

@@ -545,8 +545,8 @@ namespace GarvaVia
                     }
 
                     // itemToAdd is fixed before the loop, so exactly Residents minus the current
-                    // row count are added, even though Count grows inside the loop. Example: 1 row
-                    // and Residents "3" add 2 rows.
+                    // row count are added, even though Count grows inside the loop, which numbers
+                    // each new row. Example: 1 row and Residents "3" add rows 2 and 3.
                     int intResidents = 0;
                     if (!string.IsNullOrEmpty(Model.Residents) && int.TryParse(Model.Residents, out intResidents)
                        && ListAntalViewModel.Count < intResidents && FormMode == FormMode.Edit)
@@ -556,7 +556,7 @@ namespace GarvaVia
                         {
                             ResidentBirthDateViewModel model = new ResidentBirthDateViewModel(new BirthYearResident(), this)
                             {
-                                Index = ListAntalViewModel.Count + i + 1,
+                                Index = ListAntalViewModel.Count + 1,
                                 Mode = FormMode
                             };
                             ListAntalViewModel.Add(model);
@@ -876,7 +876,7 @@ namespace GarvaVia
             if (response.Success)
             {
                 data = response.Data;
-                CreditCardManager.SaveCardsToLocal(data); // save to local
+                await CreditCardManager.SaveCardsToLocal(data); // save to local
                 ResetCreditCardButtonTitle(data);
                 _listCards = data;
                 // _bankAccountCard is still the object whose CardNumber was set from the text
@@ -1011,9 +1011,9 @@ namespace GarvaVia
             if (_existingCardNumber != BankAccountCardNumber)
             {
                 SaveCreditCardResponse response = await SaveCreditCard();
-                if (!response.Success)
+                if (response?.Success != true)
                 {
-                    ErrorUser.BankAccountForBonus = response.Error?.Message;
+                    ErrorUser.BankAccountForBonus = response?.Error?.Message;
                     return;
                 }
                 else
@@ -1315,14 +1315,15 @@ namespace GarvaVia
 
             var user = BaseApp<User>.Instance.User.Clone();
             // The IS3 user's birth date is read as "dd.MM.yyyy". Work happens on a clone, and the
-            // app-wide user is replaced only when the server accepts the update.
-            var dob = DateTime.ParseExact(BaseApp<User>.Instance.Is3User.Birthdate, "dd.MM.yyyy", CultureInfo.InvariantCulture);
+            // app-wide user is replaced only when the server accepts the update. An empty birth date
+            // keeps the stored one.
+            var dob = string.IsNullOrEmpty(BaseApp<User>.Instance.Is3User.Birthdate) ? user.DateOfBirth : DateTime.ParseExact(BaseApp<User>.Instance.Is3User.Birthdate, "dd.MM.yyyy", CultureInfo.InvariantCulture);
             user.DateOfBirth = dob;
 
             // Update first resident birthyear with Birthdate of IS3
-            if (user.NewBirthYearResidents?.Count > 0)
+            if (user.NewBirthYearResidents?.Count > 0 && dob != null)
             {
-                user.NewBirthYearResidents[0].Year = dob.Year;
+                user.NewBirthYearResidents[0].Year = dob.Value.Year;
             }
 
             UpdateProfileRequest request = new UpdateProfileRequest()

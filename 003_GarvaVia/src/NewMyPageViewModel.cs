@@ -460,10 +460,10 @@ namespace GarvaVia
 		}
 		#endregion
 
-		public void LoadCreditCard()
+		public async Task LoadCreditCard()
 		{
 			Loading.Show();
-			_creditCardVM.LoadCreditCard();
+			await _creditCardVM.LoadCreditCard();
 			Loading.Hide();
 		}
 
@@ -473,9 +473,9 @@ namespace GarvaVia
 			User.FirstName = Is3User.FirstName;
 			User.MobilePhone = Is3User.Mobile;
 
-			// Throws if the app-wide Is3User birthdate is null or not exactly dd.MM.yyyy. It uses
-			// the same format that ApplyDefaultValue writes to DateOfBirth.
-			var birthDate = DateTime.ParseExact(BaseApp<User>.Instance.Is3User.Birthdate, "dd.MM.yyyy", System.Globalization.CultureInfo.InvariantCulture);
+			// Throws if the app-wide Is3User birthdate is not exactly dd.MM.yyyy; an empty one keeps
+			// the stored date. It uses the same format that ApplyDefaultValue writes to DateOfBirth.
+			var birthDate = string.IsNullOrEmpty(BaseApp<User>.Instance.Is3User.Birthdate) ? User.DateOfBirth : DateTime.ParseExact(BaseApp<User>.Instance.Is3User.Birthdate, "dd.MM.yyyy", System.Globalization.CultureInfo.InvariantCulture);
 			User.DateOfBirth = birthDate;
 
 			// Only the names are copied back to the app-wide user. Phone and birth date stay on

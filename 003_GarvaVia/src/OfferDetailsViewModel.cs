@@ -101,7 +101,7 @@ namespace GarvaVia
 					} 
 					else 
 					{
-						storeManager.GetStoresFromLocal("");	
+						stores = storeManager.GetStoresFromLocal("");
 					}
 
 					List<StoreViewModel> storeViewModels = new List<StoreViewModel>();
@@ -123,6 +123,7 @@ namespace GarvaVia
 		{
 			// LoadProductsCommand adds into Model, so Model is assigned before the command runs.
 			this.Model = new ObservableCollection<ProductItem> ();
+			Stores = new OptimizedObservableCollection<StoreViewModel> ();
 			LoadProductsCommand.Execute (null);
 		}
 		

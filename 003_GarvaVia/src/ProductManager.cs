@@ -121,7 +121,7 @@ namespace GarvaVia
 			if (localItems == null || localItems.Count == 0) {
 				// On a local miss the filter runs on the server response directly, not on a fresh
 				// local read.
-				localItems = (await GetProducts (1, 0, 1000000)).Data.Products.Where (i => i.RelatedStoreIds != null && i.RelatedStoreIds.Contains (storeId)).ToList ().ToList ();
+				localItems = (await GetProducts (1, 0, 1000000)).Data?.Products?.Where (i => i.RelatedStoreIds != null && i.RelatedStoreIds.Contains (storeId)).ToList ().ToList () ?? new List<ProductItem> ();
 			}
 			return localItems;
 		}
@@ -130,7 +130,7 @@ namespace GarvaVia
 		{
 			var localItems = GetProductsFromLocal ().Where (i => i.RelatedStoreIds != null && storeIds.Exists(storeId=> i.RelatedStoreIds.Contains(storeId))).ToList();
 			if (localItems == null || localItems.Count == 0) {
-				localItems = (await GetProducts (1, 0, 1000000)).Data.Products.Where (i => i.RelatedStoreIds != null && storeIds.Exists(storeId=> i.RelatedStoreIds.Contains(storeId))).ToList ();
+				localItems = (await GetProducts (1, 0, 1000000)).Data?.Products?.Where (i => i.RelatedStoreIds != null && storeIds.Exists(storeId=> i.RelatedStoreIds.Contains(storeId))).ToList () ?? new List<ProductItem> ();
 			}
 			return localItems;
 		}

@@ -11,6 +11,7 @@ using GarvaVia.Helpers;
 using System.Collections.Generic;
 using System.Linq;
 using GarvaVia.ViewModel;
+using GarvaVia.Resources;
 
 namespace GarvaVia
 {
@@ -94,7 +95,13 @@ namespace GarvaVia
                 return this.DoCommand(ref _findStoreCommand, async () =>
                 {
                     StoreManager storeManager = new StoreManager();
-                    // Reading Store runs the closest-store lookup first.
+                    // Reading Store runs the closest-store lookup first. No cached store of the
+                    // product means there is no chain to open.
+                    if (Store == null)
+                    {
+                        await Dialog.ShowMessage(AppResources.LabelCannotFindStore, AppResources.LabelNotice);
+                        return;
+                    }
                     int chainId = Store.ChainId;
                     List<Store> listStore = storeManager.GetChainStoresFromLocal(chainId);
                     var chain = await storeManager.GetChain(chainId);

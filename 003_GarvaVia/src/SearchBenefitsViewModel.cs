@@ -15,7 +15,7 @@ namespace GarvaVia
     public class SearchBenefitsViewModel : BaseViewModel
     {
         List<ChainViewModel> _currentList;
-        List<ChainViewModel> sourceList;
+        List<ChainViewModel> sourceList = new List<ChainViewModel>();
 
         public List<ChainViewModel> CurrentList
         {

@@ -178,6 +178,7 @@ namespace GarvaVia
 		}
 
 		[JsonProperty("listformat", DefaultValueHandling = DefaultValueHandling.Populate)]
+		[System.ComponentModel.DefaultValue(1)]
 		public int ShowType
 		{
 			get { return _showType; }

@@ -144,9 +144,11 @@ namespace GarvaVia
 			return Task.Run(() => { 
 				GarvaVia.DAL.GetChainsResponse response = ServiceManager.GetChains(categoryId);
 				if(response.Success){
-					// The whole Chain table is cleared and refilled with whatever this call
-					// returned for categoryId.
+					// The Chain table is refilled with whatever this call returned for categoryId;
+					// chains of other categories are kept.
+					var otherChains = string.IsNullOrEmpty(categoryId) ? new List<Chain>() : Repository.GetAll<Chain>().FindAll(c => !c.CategoryIds.Split(',').Contains(categoryId));
 					Repository.DeleteAll<Chain>();
+					Repository.Save(otherChains);
 					if (response.Data != null && response.Data.Count > 0) {
 						Repository.Save(response.Data);
 					}

@@ -323,6 +323,10 @@ namespace GarvaVia
                                 chains = responseModel.Data.GroupBy(i => i.ChainId).Select(i => i.FirstOrDefault()).ToList();
                             }
 
+                            if (this.Stores == null)
+                            {
+                                this.Stores = new OptimizedObservableCollection<StoreViewModel>();
+                            }
                             foreach (var chain in chains)
                             {
                                 var store = new StoreViewModel(chain);

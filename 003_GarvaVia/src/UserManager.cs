@@ -85,7 +85,7 @@ namespace GarvaVia
 						{
 							return 1;
 						}
-						return -1;
+						return card1.IncreaseId < card2.IncreaseId ? -1 : 0;
 					});
 				}
 				if(response.Success && response.Data != null && response.Data.User != null && response.Data.User.Position != null) {
@@ -207,7 +207,7 @@ namespace GarvaVia
                         {
                             return 1;
                         }
-                        return -1;
+                        return card1.IncreaseId < card2.IncreaseId ? -1 : 0;
                     });
 					if(response.Data.Position != null) {
 						if(App.Lat == 0 && App.Long == 0){

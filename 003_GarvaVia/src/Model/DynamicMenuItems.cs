@@ -13,7 +13,7 @@ namespace GarvaVia.Model
         public DynamicMenuItems()
         { }
 
-        public DynamicMenuItems(List<DynamicMenuItem> list)
+        public DynamicMenuItems(List<DynamicMenuItem> list) : base(list)
         {
             _list = list;
         }

@@ -156,9 +156,9 @@ namespace GarvaVia.ViewModel
 					}
 
 					var residentsCount = -1;
-					// TryParse leaves residentsCount at 0 on failure, so non-numeric input ends
-					// with an empty row list.
-					if (!int.TryParse(Residents, out residentsCount)) {
+					// TryParse leaves residentsCount at 0 on failure, so non-numeric or negative
+					// input ends with an empty row list.
+					if (!int.TryParse(Residents, System.Globalization.NumberStyles.None, null, out residentsCount)) {
 						ResetErrorListAntall();
 						ResetListResidents();
 					}
@@ -295,7 +295,8 @@ namespace GarvaVia.ViewModel
 
 		public void ResetListResidents()
 		{
-			ListBirthYearResidentModel = new RangeUpdateCollection<ResidentBirthDateViewModel>();
+			// Emptied in place, so bound views see the change on the same collection.
+			ListBirthYearResidentModel.RemoveRange(0, ListBirthYearResidentModel.Count);
 		}
 
 		/// <summary>
@@ -322,6 +323,9 @@ namespace GarvaVia.ViewModel
 			var userManager = new UserManager();
 
 			var userResponse = await userManager.GetUserProfile();
+			if (!userResponse.Success || userResponse.Data == null) {
+				return;
+			}
 			// The global user is replaced by a clone of the fetched profile. Edits on this page do
 			// not reach it until a save succeeds.
 			BaseApp<User>.Instance.User = userResponse.Data.Clone();

@@ -163,7 +163,7 @@ namespace GarvaVia.ViewModel
                 if (birthYears[0] == null || birthYears[0].Year == 0)
                 {
                     clonedUser.Residents = "1";
-                    birthYears[0].Year = user.DateOfBirth.Value.Year;
+                    birthYears[0].Year = user.DateOfBirth?.Year ?? 0;
                 }
             }
             clonedUser.NewBirthYearResidents = birthYears;
@@ -202,16 +202,17 @@ namespace GarvaVia.ViewModel
         {
             if (BaseApp<User>.Instance.Is3User ==  null)
             {
+                _loading.Hide();
                 return;
             }
             // Is3User's birth date must be in dd.MM.yyyy form. ParseExact with invariant culture
-            // throws on any other form.
-            var date = DateTime.ParseExact(BaseApp<User>.Instance.Is3User.Birthdate, "dd.MM.yyyy", System.Globalization.CultureInfo.InvariantCulture);
+            // throws on any other form; an empty one keeps the stored date.
+            var date = string.IsNullOrEmpty(BaseApp<User>.Instance.Is3User.Birthdate) ? Model.DateOfBirth : DateTime.ParseExact(BaseApp<User>.Instance.Is3User.Birthdate, "dd.MM.yyyy", System.Globalization.CultureInfo.InvariantCulture);
             Model.DateOfBirth = date;
-            if (Model.NewBirthYearResidents?.Count > 0 )
+            if (Model.NewBirthYearResidents?.Count > 0 && date != null)
             {
                 // Slot one always holds the member's own birth year.
-                Model.NewBirthYearResidents[0].Year = date.Year;
+                Model.NewBirthYearResidents[0].Year = date.Value.Year;
             }
             // Empty slots are removed before sending, so Residents in the request counts only
             // filled years. Example: 1980, 1985 and four zeros give Residents "2".

@@ -52,6 +52,9 @@ namespace GarvaVia.Tests.Core
             vm.Model = new User { Residents = "", NewBirthYearResidents = Years() };
 
             Assert.True(new UserResidentsValidator(vm).Validate(vm.Model).IsValid);
+            vm.Model.NewBirthYearResidents = Years(1850);
+            Assert.True(new UserResidentsValidator(vm).Validate(vm.Model).IsValid);
+            vm.Model.NewBirthYearResidents = Years();
             vm.ShouldValidateData = true;
             Assert.Equal(AppResources.ErrorInvalidResidents, Assert.Single(new UserResidentsValidator(vm).Validate(vm.Model).Errors).ErrorMessage);
         }

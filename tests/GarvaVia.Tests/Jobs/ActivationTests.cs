@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using CommonServiceLocator;
 using GarvaVia.Resources;
@@ -142,6 +143,31 @@ namespace GarvaVia.Tests.Jobs
             _app.Run(() => page.SaveAdditionInfoRegisterCommand.Execute(false));
             Assert.Equal(AppResources.ErrorInvalidYearNumber, page.ListBirthYearResidentModel[3].Error);
             Assert.Equal(ViewModelLocator.ActivateCardAdditionInfoKey, _app.Navigator.CurrentPageKey);
+
+            // A negative count empties the rows like any other count that is not a number; the rows
+            // typed after it are on the list the screen shows, which sets up each new row.
+            page.Residents = "-1";
+            _app.Run(() => page.UpdateResidentsYearCommand.Execute(null));
+            Assert.Empty(page.ListBirthYearResidentModel);
+            page.Residents = "3";
+            _app.Run(() => page.UpdateResidentsYearCommand.Execute(null));
+            Assert.Equal(new[] { "1975", "", "" }, page.ListBirthYearResidentModel.Select(r => r.Year));
+        }
+
+        [Fact]
+        public void Without_the_server_the_household_page_keeps_the_member_signed_in()
+        {
+            _app.SignIn("ola.nordmann@example.no", "Ola12345", ViewModelLocator.MainMenuForMemberKey);
+            Environment.SetEnvironmentVariable("GARVAVIA_SERVER_URL", "http://127.0.0.1:1");
+            try
+            {
+                Open<ActivateCardAdditionInfoViewModel>(ViewModelLocator.ActivateCardAdditionInfoKey, true);
+                Assert.Equal("ola.nordmann@example.no", App.Instance.User.Username);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("GARVAVIA_SERVER_URL", _app.Server.BaseUrl);
+            }
         }
 
         [Fact]

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using GarvaVia.Tests.Support;
 using GarvaVia.ViewModel;
@@ -47,6 +48,34 @@ namespace GarvaVia.Tests.Jobs
             // Elektrofix Oslo City (store 6) is next to the company; store 7 has no coordinates.
             Assert.Equal(new[] { 106, 107, 108 }, chainList.FilterProducts.Select(p => p.Model.ProductId).OrderBy(id => id));
             Assert.Equal(8, chainList.Model.Count);
+
+            // The list the screen shows fills in when the offers load while it is empty.
+            var shown = chainList.FilterProducts;
+            _app.Run(() => shown.Clear());
+            _app.Run(() => chainList.LoadProductsCommand.Execute(null));
+            Assert.Equal(3, shown.Count);
+        }
+
+        [Fact]
+        public void An_offer_sold_where_the_device_stands_shows_no_distance()
+        {
+            // A GPS fix at Malingsbua Majorstuen (store 2), where offer 102 is sold.
+            App.LocationService = LocationService.GPS;
+            App.Lat = 59.9295;
+            App.Long = 10.7151;
+            try
+            {
+                var offer = OpenChainList().Model.First(p => p.Model.ProductId == 102);
+
+                Assert.Equal(2, offer.Store.StoreId);
+                Assert.Equal("", offer.Distance);
+            }
+            finally
+            {
+                App.LocationService = LocationService.NoGPS;
+                App.Lat = 0;
+                App.Long = 0;
+            }
         }
 
         [Fact]
@@ -99,6 +128,22 @@ namespace GarvaVia.Tests.Jobs
             _app.Run(() => Assert.IsType<ChainDetailsViewModel>(_app.Page).OpenMapCommand.Execute(null));
             Assert.Equal(ViewModelLocator.ChainMapKey, _app.Navigator.CurrentPageKey);
             Assert.Equal(new[] { 1, 2, 3 }, Assert.IsType<StoreMapViewModel>(_app.Page).Stores.Select(s => s.Model.StoreId).OrderBy(id => id));
+
+            _app.Run(() => products.ShowStoresCommand.Execute(null));
+            Assert.NotEmpty(products.Stores);
+            // With no offers stored and no server, the store's offers are empty.
+            _app.Run(() => new ProductManager().DeleteAllProducts());
+            Environment.SetEnvironmentVariable("GARVAVIA_SERVER_URL", "http://127.0.0.1:1");
+            try
+            {
+                _app.Run(() => products.LoadProductsCommand.Execute(null));
+                Assert.True(products.ShowEmptyLabel);
+                Assert.Empty(products.Model);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("GARVAVIA_SERVER_URL", _app.Server.BaseUrl);
+            }
         }
 
         [Fact]
@@ -132,7 +177,12 @@ namespace GarvaVia.Tests.Jobs
         public void The_benefit_search_matches_a_chains_summary_and_text_in_any_case()
         {
             _app.Start();
-            _app.Run(() => _app.Navigator.NavigateTo(ViewModelLocator.SearchBenefits));
+            // A term typed before the chains have loaded finds nothing yet.
+            _app.Run(() =>
+            {
+                _app.Navigator.NavigateTo(ViewModelLocator.SearchBenefits);
+                ((SearchBenefitsViewModel)_app.Page).SearchCommand.Execute("SMARTHUS");
+            });
             var search = Assert.IsType<SearchBenefitsViewModel>(_app.Page);
 
             _app.Run(() => search.SearchCommand.Execute("SMARTHUS"));

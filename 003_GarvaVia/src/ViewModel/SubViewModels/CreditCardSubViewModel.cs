@@ -103,7 +103,7 @@ namespace GarvaVia.ViewModel.SubViewModels
 
             if (response.Success)
             {
-                CreditCardManager.SaveCardsToLocal(this.Model);
+                await CreditCardManager.SaveCardsToLocal(this.Model);
 
                 _parent.UpdateBankAccountNumber(this.Model.Count > 0 && this.Model[0] != null ? this.Model[0].CardNumber : string.Empty);
             }

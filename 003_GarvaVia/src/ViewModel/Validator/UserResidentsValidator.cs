@@ -13,8 +13,8 @@ namespace GarvaVia.ViewModel.Validator
 
             RuleFor(r => r.Residents).Must(BeValidateResidents).WithMessage(Resources.AppResources.ErrorInvalidResidents);
             // Only the first N birth-year entries are checked, where N is Residents. Residents "2"
-            // checks indexes 0 and 1. Residents must parse as an integer.
-            RuleForEach(user => user.NewBirthYearResidents).Where(i => VM.Model.NewBirthYearResidents.IndexOf(i) < int.Parse(VM.Model.Residents)).SetValidator(new BirthYearResidentValidator());
+            // checks indexes 0 and 1. Residents that is not an integer checks none.
+            RuleForEach(user => user.NewBirthYearResidents).Where(i => int.TryParse(VM.Model.Residents, out var residents) && VM.Model.NewBirthYearResidents.IndexOf(i) < residents).SetValidator(new BirthYearResidentValidator());
         }
 
         private bool BeValidateResidents(string residents)
