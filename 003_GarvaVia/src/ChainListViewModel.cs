@@ -71,9 +71,9 @@ namespace GarvaVia
                 // the filtering.
                 if (_filterProducts == null)
                 {
-                    _filterProducts = GetFilterProductListByLocation(Model.ToList());
+                    _filterProducts = new OptimizedObservableCollection<ProductViewModel>();
                 }
-                else if (_filterProducts.Count == 0)
+                if (_filterProducts.Count == 0)
                 {
                     _filterProducts.Reset(GetFilterProductListByLocation(Model.ToList()));
                 }

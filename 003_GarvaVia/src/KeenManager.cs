@@ -223,9 +223,9 @@ namespace GarvaVia
 			// failure is swallowed.
 			Task.Run (() => {
 				try {
-					// A null screen gives a null ScreenId. The access time is converted to UTC;
-					// a time of unspecified kind counts as local. The "hh" format keeps only the hours component: 90 seconds
-					// gives "00:01:30", and 1 day 2 hours gives "02:00:00".
+					// A null screen gives a null ScreenId. The access time is converted to UTC; a
+					// time of unspecified kind counts as local. The "hh" format keeps only the hours
+					// component: 90 seconds gives "00:01:30", and 1 day 2 hours gives "02:00:00".
 					var behavior = new UserBehavior {
 						ScreenId = screen == null ? null : KeenDicts[screen],
 						Screen = screen,
