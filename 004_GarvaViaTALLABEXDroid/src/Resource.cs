@@ -1769,7 +1769,7 @@ namespace GarvaVia.TALLABEX.Droid
 			/// </summary>
 			static Integer()
 			{
-				// Same runtime call as in Id. Every ids in this class share the 0x7f package byte
+				// Same runtime call as in Id. All ids in this class share the 0x7f package byte
 				// and the 0x0b type byte, with the entry in the low 16 bits. For example,
 				// 0x7f0b0000 is 2131427328 (google_play_services_version) and 0x7f0b0014 is
 				// 2131427348.
