@@ -308,9 +308,8 @@ namespace Com.Pelralor.Text {
 			const string __id = "draw.(Landroid/graphics/Canvas;II)V";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [3];
-				// The cast to object compares the reference itself. A null Canvas is sent to Java
-				// as null.
-				__args [0] = new JniArgumentValue ((object) p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				// A null Canvas is sent to Java as null.
+				__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 				__args [1] = new JniArgumentValue (p1);
 				__args [2] = new JniArgumentValue (p2);
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
@@ -1012,7 +1011,7 @@ namespace Com.Pelralor.Text {
 					// Same two-step creation as the IDocumentLayout constructor, so a managed
 					// subclass gets its own registered Java class and is bound before the Java
 					// constructor body runs.
-					var __r = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), __args);
+					var __r = _members.InstanceMethods.StartCreateInstance (__id, GetType (), __args);
 					SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 					_members.InstanceMethods.FinishCreateInstance (__id, this, __args);
 				} finally {

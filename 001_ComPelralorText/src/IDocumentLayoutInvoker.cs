@@ -153,12 +153,12 @@ namespace Com.Pelralor.Text {
 		{
 			var __args = stackalloc JniArgumentValue [2];
 
-			// The cast through object lets the interface arguments reach Java.Lang.Object's
+			// The cast lets the interface arguments reach Java.Lang.Object's
 			// Handle; an implementation that does not derive from Java.Lang.Object throws
 			// InvalidCastException here.
-			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) (object) p0).Handle);
+			__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 
-			__args [1] = new JniArgumentValue ((p1 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) (object) p1).Handle);
+			__args [1] = new JniArgumentValue ((p1 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
 
 			// The Java return value is passed back unchanged; the progress and cancel callbacks
 			// may be null.

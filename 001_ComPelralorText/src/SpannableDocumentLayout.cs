@@ -597,7 +597,7 @@ namespace Com.Pelralor.Text {
 				__args [7] = new JniArgumentValue (p7);
 				__args [8] = new JniArgumentValue (p8);
 				__args [9] = new JniArgumentValue (p9);
-				var __r = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), __args);
+				var __r = _members.InstanceMethods.StartCreateInstance (__id, GetType (), __args);
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance (__id, this, __args);
 			}
