@@ -95,8 +95,8 @@ namespace Com.Pelralor.Text {
 #pragma warning disable 0169
 		/// <summary>
 		/// Looked up by the name given as the third argument of the Register attribute on
-		/// IsTokenized, never called directly, hence warning 0169 is silenced around it. The
-		/// delegate is built on first request and reused afterwards.
+		/// IsTokenized and never called directly. The delegate is built on first request and
+		/// reused afterwards.
 		/// </summary>
 		static Delegate GetIsTokenizedHandler ()
 		{
