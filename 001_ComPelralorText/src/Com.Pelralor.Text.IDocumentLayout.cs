@@ -95,8 +95,8 @@ namespace Com.Pelralor.Text {
 #pragma warning disable 0169
 		/// <summary>
 		/// Looked up by the name given as the third argument of the Register attribute on
-		/// IsTokenized, never called directly, hence warning 0169 is silenced around it. The
-		/// delegate is built on first request and reused afterwards.
+		/// IsTokenized and never called directly. The delegate is built on first request and
+		/// reused afterwards.
 		/// </summary>
 		static Delegate GetIsTokenizedHandler ()
 		{
@@ -308,9 +308,8 @@ namespace Com.Pelralor.Text {
 			const string __id = "draw.(Landroid/graphics/Canvas;II)V";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [3];
-				// The cast to object compares the reference itself. A null Canvas is sent to Java
-				// as null.
-				__args [0] = new JniArgumentValue ((object) p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				// A null Canvas is sent to Java as null.
+				__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 				__args [1] = new JniArgumentValue (p1);
 				__args [2] = new JniArgumentValue (p2);
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
@@ -1012,7 +1011,7 @@ namespace Com.Pelralor.Text {
 					// Same two-step creation as the IDocumentLayout constructor, so a managed
 					// subclass gets its own registered Java class and is bound before the Java
 					// constructor body runs.
-					var __r = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), __args);
+					var __r = _members.InstanceMethods.StartCreateInstance (__id, GetType (), __args);
 					SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 					_members.InstanceMethods.FinishCreateInstance (__id, this, __args);
 				} finally {
