@@ -23,8 +23,8 @@ namespace Com.Google.Android.Exoplayer.Chunk
 		}
 
 		/// <summary>
-		/// Returns this instance's own runtime class rather than the interface, so the method
-		/// lookups below resolve against the class that actually implements ChunkSource.
+		/// Returns this instance's own runtime class rather than the interface: class_ref, the
+		/// class that actually implements ChunkSource and that the method lookups below use.
 		/// </summary>
 		protected override IntPtr ThresholdClass {
 			get { return class_ref; }

@@ -35,7 +35,7 @@ namespace Com.Google.Android.Exoplayer.Dash.Mpd
 		}
 
 		/// <summary>
-		/// Reports the Java class of this binding, so handles of that class map to this invoker.
+		/// Reports the managed type that _members was made for: RepresentationInvoker itself.
 		/// </summary>
 		protected override Type ThresholdType {
 			get { return _members.ManagedPeerType; }
