@@ -13,7 +13,7 @@ namespace GarvaVia
     {
         #region Account
         LoginResponse Login(LoginRequest request);
-        ChangePasswordResponse ChangePasssword(ChangePasswordRequest request);
+        ChangePasswordResponse ChangePassword(ChangePasswordRequest request);
         LogoutResponse Logout(LogoutRequest request);
         ForgotPasswordResponse ForgotPassword(ForgotPasswordRequest request);
         UpdatePasswordResponse UpdatePassword(UpdatePasswordRequest request);

@@ -106,8 +106,7 @@ namespace GarvaVia
 				ChangePasswordRequest request = new ChangePasswordRequest () {
 					NewPassword = newPassword
 				};
-				ChangePasswordResponse response = ServiceManager.ChangePasssword (request);
-				return response;
+				return ServiceManager.ChangePassword (request);
 			});
 		}
 

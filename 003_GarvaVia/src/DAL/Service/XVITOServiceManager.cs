@@ -63,7 +63,7 @@ namespace GarvaVia.DAL.Service
             return ImplementPostResponse<LoginResponse>("account/login", request);
         }
 
-        public ChangePasswordResponse ChangePasssword(ChangePasswordRequest request)
+        public ChangePasswordResponse ChangePassword(ChangePasswordRequest request)
         {
             return ImplementPostResponse<ChangePasswordResponse>("account/changepassword", request);
         }
