@@ -94,9 +94,9 @@ namespace GarvaVia
 		{
 			return Task.Run (() => {
 				// Matches on the string form of ProductId, so 42 matches "42".
-				var productGet = GetProductsFromLocal ().Find(p => p.ProductId.ToString() == productId);
-				if(productGet != null){
-					return productGet;
+				var localProduct = GetProductsFromLocal ().Find(p => p.ProductId.ToString() == productId);
+				if(localProduct != null){
+					return localProduct;
 				}
 				
 				var response = ServiceManager.GetProduct (productId);
@@ -117,11 +117,11 @@ namespace GarvaVia
 
 		public async Task<List<ProductItem>> GetProductsOfStore(int storeId)
 		{
-			var localItems = GetProductsFromLocal ().Where (i => i.RelatedStoreIds != null && i.RelatedStoreIds.Contains(storeId)).ToList().ToList();
+			var localItems = GetProductsFromLocal ().Where (i => i.RelatedStoreIds != null && i.RelatedStoreIds.Contains(storeId)).ToList();
 			if (localItems == null || localItems.Count == 0) {
 				// On a local miss the filter runs on the server response directly, not on a fresh
 				// local read.
-				localItems = (await GetProducts (1, 0, 1000000)).Data?.Products?.Where (i => i.RelatedStoreIds != null && i.RelatedStoreIds.Contains (storeId)).ToList ().ToList () ?? new List<ProductItem> ();
+				localItems = (await GetProducts (1, 0, 1000000)).Data?.Products?.Where (i => i.RelatedStoreIds != null && i.RelatedStoreIds.Contains (storeId)).ToList () ?? new List<ProductItem> ();
 			}
 			return localItems;
 		}

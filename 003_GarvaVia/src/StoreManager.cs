@@ -113,13 +113,13 @@ namespace GarvaVia
 			});
         }
 
-        public Task<GetStoreAroundLocationResponse> GetStoreAround(double lat, double longtitude, string categoryId="")
+        public Task<GetStoreAroundLocationResponse> GetStoreAround(double lat, double longitude, string categoryId="")
         {
             return Task.Run(() => { 
                 GetStoreAroundLocationRequest request = new GetStoreAroundLocationRequest()
                 {
                     Lat = lat,
-                    Long = longtitude,
+                    Long = longitude,
 					CategoryId = categoryId
             };
                 GetStoreAroundLocationResponse response = ServiceManager.GetStoreAroundLocation(request);
@@ -250,12 +250,12 @@ namespace GarvaVia
 			return new List<Store> ();
 		}
 
-		public List<Store> GetChainStoresFromLocal (int ChainId)
+		public List<Store> GetChainStoresFromLocal (int chainId)
 		{
-			return Repository.GetList<Store> (i => i.ChainId == ChainId);
+			return Repository.GetList<Store> (i => i.ChainId == chainId);
 		}
 
-		public List<Store> GetChainStoresFromCached (int ChainId)
+		public List<Store> GetChainStoresFromCached (int chainId)
 		{
 			if (CachedStores == null || CachedStores.Count == 0) {
 				CachedStores = Repository.GetAll<Store> ();
@@ -263,7 +263,7 @@ namespace GarvaVia
 					return new List<Store> ();
 				}
 			}
-			return CachedStores.FindAll (i => i.ChainId == ChainId);
+			return CachedStores.FindAll (i => i.ChainId == chainId);
 		}
 
 		public Task<List<Store>> GetRelatedStores (ProductItem product)
