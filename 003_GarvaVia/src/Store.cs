@@ -194,7 +194,7 @@ namespace GarvaVia
 		{
 			get
 			{
-				return BaseMapUtils.GetTimeToGo((double)DistanceInFloat);
+				return BaseMapUtils.GetTimeToGo(DistanceInFloat);
 			}
 		}
 

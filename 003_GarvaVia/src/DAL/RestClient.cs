@@ -69,7 +69,7 @@ namespace GarvaVia.DAL
 		/// </summary>
 		public string MakeRequest(string parameters)
 		{
-			var request = (HttpWebRequest)WebRequest.CreateHttp(EndPoint + parameters);
+			var request = WebRequest.CreateHttp(EndPoint + parameters);
 			request.Method = Method.ToString();
             
 			foreach(var item in Headers)
@@ -80,7 +80,6 @@ namespace GarvaVia.DAL
 			// A body is written only for POST with non-empty PostData; other methods send none.
 			if(!string.IsNullOrEmpty(PostData) && Method == HttpMethod.Post)
 			{
-				var encoding = new UTF8Encoding();
 				byte[] bytes = Encoding.UTF8.GetBytes(PostData);
 
 				// Waits on the async call, so the calling thread blocks until the stream is
