@@ -209,12 +209,12 @@ namespace GarvaVia
 				null,
 				null,
 				DateTime.Now,
-				new TimeSpan(0,0,0),
+				TimeSpan.Zero,
 				BehaviorType_ExitApp);
 		}
 		public void SendScreenBehavior (string screen, string item, string itemGuid, string itemName, string itemType, string behaviorType ,KeenProduct keenProduct = null, KeenStore keenStore = null)
 		{
-			SendScreenBehavior (screen, item, itemGuid, itemName, itemType, DateTime.Now, new TimeSpan(0,0,0), behaviorType, keenProduct, keenStore);
+			SendScreenBehavior (screen, item, itemGuid, itemName, itemType, DateTime.Now, TimeSpan.Zero, behaviorType, keenProduct, keenStore);
 		}
 
 		public void SendScreenBehavior (string screen, string item, string itemGuid, string itemName, string itemType,DateTime timeAccess, TimeSpan timeStay, string behaviorType ,KeenProduct keenProduct = null, KeenStore keenStore = null)
@@ -235,7 +235,7 @@ namespace GarvaVia
 						ItemGuid = itemGuid,
 						BehaviorType = behaviorType,
 						AccessTime = timeAccess.ToUniversalTime(),
-						TimeStay = timeStay.ToString($@"hh\:mm\:ss")
+						TimeStay = timeStay.ToString(@"hh\:mm\:ss")
 					};
 					SendScreenBehaviorEvent (behavior, keenProduct, keenStore);
 				} catch (Exception) {
