@@ -23,9 +23,9 @@ namespace GarvaVia.Implementation
         {
             BaseApp<User>.Instance.User = context.User;
 
-            NavivateAfterLoggedIn();
+            NavigateAfterLoggedIn();
         }
-        async void NavivateAfterLoggedIn()
+        async void NavigateAfterLoggedIn()
         {
             if (!string.IsNullOrEmpty(ViewModelLocator.NavigateAfterLoggedIn))
             {
