@@ -50,10 +50,10 @@ namespace GarvaVia
 				httpRequest.Content = new StringContent(postData, Encoding.UTF8, "application/json");
 				httpClient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
 				HttpResponseMessage httpResponseMessage = await httpClient.SendAsync(httpRequest);
-				string text = await httpResponseMessage.Content.ReadAsStringAsync();
+				string content = await httpResponseMessage.Content.ReadAsStringAsync();
 				if (httpResponseMessage != null)
 				{
-					text.Contains("success");	
+					content.Contains("success");	
 
 				}
 			}

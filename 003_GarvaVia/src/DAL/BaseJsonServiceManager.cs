@@ -61,16 +61,16 @@ namespace GarvaVia.DAL
             try
             {
                 HttpResponseMessage httpResponse = await GetHttpClient().SendAsync(httpRequest);
-                string text = await httpResponse.Content.ReadAsStringAsync();
+                string content = await httpResponse.Content.ReadAsStringAsync();
                 if (httpResponse.IsSuccessStatusCode)
                 {
-                    return DeserializeResponse<TResponse>(text);
+                    return DeserializeResponse<TResponse>(content);
                 }
 
                 TResponse response = null;
                 try
                 {
-                    response = JsonConvert.DeserializeObject<TResponse>(text);
+                    response = JsonConvert.DeserializeObject<TResponse>(content);
                 }
                 catch (JsonException)
                 {

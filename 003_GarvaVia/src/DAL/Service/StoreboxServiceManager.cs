@@ -35,17 +35,17 @@ namespace GarvaVia.DAL.Service
 
             if (response is GetStoreboxCreditCardsResponse)
             {
-                var premResponse = response as GetStoreboxCreditCardsResponse;
+                var cardsResponse = response as GetStoreboxCreditCardsResponse;
                 // Success is set whatever the content; an empty array gives an empty list.
-                premResponse.Success = true;
-                premResponse.Data = JsonConvert.DeserializeObject<List<StoreboxCreditCard>>(responseString);
+                cardsResponse.Success = true;
+                cardsResponse.Data = JsonConvert.DeserializeObject<List<StoreboxCreditCard>>(responseString);
                 return response;
             }
 
             else if (response is DeleteStoreboxCreditCardResponse)
             {
-                var premResponse = response as DeleteStoreboxCreditCardResponse;
-                premResponse.Success = true;
+                var deleteResponse = response as DeleteStoreboxCreditCardResponse;
+                deleteResponse.Success = true;
                 return response;
             }
 
