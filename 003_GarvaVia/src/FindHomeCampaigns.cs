@@ -18,20 +18,20 @@ namespace GarvaVia
                 if (_value == null)
                 {
                     var mobileList = new List<FindHomeCampaign>();
-                    foreach (var temp in _list)
+                    foreach (var campaign in _list)
                     {
                         // ProductId is not copied, so it keeps its default on each copy.
                         mobileList.Add(new FindHomeCampaign()
                         {
-                            Name = temp.Name,
-                            CampaignId = temp.CampaignId,
-                            Description = temp.Description,
-                            ImageUrl = temp.ImageUrl,
-                            Link = temp.Link,
-                            StartTime = temp.StartTime,
-                            EndTime = temp.EndTime,
-                            CreatedTime = temp.CreatedTime,
-                            UpdatedTime = temp.UpdatedTime
+                            Name = campaign.Name,
+                            CampaignId = campaign.CampaignId,
+                            Description = campaign.Description,
+                            ImageUrl = campaign.ImageUrl,
+                            Link = campaign.Link,
+                            StartTime = campaign.StartTime,
+                            EndTime = campaign.EndTime,
+                            CreatedTime = campaign.CreatedTime,
+                            UpdatedTime = campaign.UpdatedTime
                         });
                     }
                     _value = mobileList;

@@ -19,8 +19,8 @@ namespace GarvaVia
                 if (_value == null)
                 {
                     List<FindHomeItem> mobileList = new List<FindHomeItem>();
-                    foreach (var temp in _list)
-                        mobileList.Add(new FindHomeItem() { Name = temp.Name, Description = temp.Description, ImageUrl = temp.ImageUrl, Link = temp.Link, ServerId = temp.ItemId });
+                    foreach (var item in _list)
+                        mobileList.Add(new FindHomeItem() { Name = item.Name, Description = item.Description, ImageUrl = item.ImageUrl, Link = item.Link, ServerId = item.ItemId });
                     _value = mobileList;
                 }
                 return _value;

@@ -18,18 +18,18 @@ namespace GarvaVia
                 if (_value == null)
                 {
                     List<OfferItem> mobileList = new List<OfferItem>();
-                    foreach (var temp in _list)
+                    foreach (var item in _list)
                     {
                         // Unlike FindHomeItems, this keeps ItemId and also copies it into
                         // ServerId.
                         mobileList.Add(new OfferItem()
                         {
-                            ItemId = temp.ItemId,
-                            Name = temp.Name,
-                            Description = temp.Description,
-                            ImageUrl = temp.ImageUrl,
-                            Link = temp.Link,
-                            ServerId = temp.ItemId
+                            ItemId = item.ItemId,
+                            Name = item.Name,
+                            Description = item.Description,
+                            ImageUrl = item.ImageUrl,
+                            Link = item.Link,
+                            ServerId = item.ItemId
                         });
                     }
                     _value = mobileList;

@@ -18,10 +18,10 @@ namespace GarvaVia
             {
                 if (_value == null)
                 {
-                    var temp = new List<ToolItem>();
+                    var tools = new List<ToolItem>();
                     foreach (var item in this._list)
                     {
-                        temp.Add(new ToolItem
+                        tools.Add(new ToolItem
                         {
                             Name = item.Name,
                             Description = item.Description,
@@ -31,7 +31,7 @@ namespace GarvaVia
                         });
                     }
 
-                    _value = temp;
+                    _value = tools;
                 }
 
                 return _value;
