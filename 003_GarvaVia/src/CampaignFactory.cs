@@ -19,20 +19,17 @@ namespace GarvaVia
 		/// </summary>
 		public static List<Campaign> Create()
 		{
-			List<string> offerCampaignImages = _offerCampaignImages;
-			List<string> links = _campaignLinks;
-
 			List<Campaign> campaigns = new List<Campaign>();
 
-			for (int index = 0; index < offerCampaignImages.Count; index++)
+			for (int index = 0; index < _offerCampaignImages.Count; index++)
 			{
 				// CampaignId and ProductId stay 0, so every built campaign has the same primary
 				// key.
 				campaigns.Add(new Campaign { 
 					Name = _titles[index] , 
 					Description = _description[index],
-					ImageUrl = offerCampaignImages[index],
-					Link = links[index],
+					ImageUrl = _offerCampaignImages[index],
+					Link = _campaignLinks[index],
 				});
 			}
 			return campaigns;

@@ -287,8 +287,7 @@ namespace GarvaVia
         /// <returns></returns>
         public List<DynamicMenuItem> GetLocalDynamicMenus(DynamicMenuItemType menuType)
         {
-            var localDynamicMenu = Repository.GetList<DynamicMenuItem>(i => i.DynamicMenuItemType == (int)menuType);
-            return localDynamicMenu;
+            return Repository.GetList<DynamicMenuItem>(i => i.DynamicMenuItemType == (int)menuType);
         }
         #endregion
     }

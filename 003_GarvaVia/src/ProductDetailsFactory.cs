@@ -37,16 +37,15 @@ namespace GarvaVia
 		/// </summary>
 		public static List<ProductItem> Create()
 		{		
-			var items = _productList;
 			var rows = new List<ProductItem>();
 			
-			for (int i = 0; i < items.Count; i++)
+			for (int i = 0; i < _productList.Count; i++)
             {
 				rows.Add(new ProductItem 
 				{ 
 					Name = _titles[i],
 					LongDescription = _description[i],
-					ImageUrl = items[i]
+					ImageUrl = _productList[i]
 				}); 
             }
 			

@@ -321,13 +321,13 @@ namespace GarvaVia
         {
             List<Category> categories = new List<Category>();
 
-            foreach (var k in Categories.Keys)
+            foreach (var category in Categories.Keys)
             {
                 // Attaches this category's list on every call. The list assigned is the
                 // dictionary's own, so adding to or removing from ProductItems also changes what
                 // GetProducts returns.
-                k.ProductItems = Categories[k];
-                categories.Add(k);
+                category.ProductItems = Categories[category];
+                categories.Add(category);
             }
 
             return categories;
