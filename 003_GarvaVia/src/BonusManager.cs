@@ -46,8 +46,8 @@ namespace GarvaVia
                         // If any transaction is dated after currentTime, the whole page is
                         // discarded and nothing is saved. The response still reports success, with
                         // an empty list.
-                        BonusTransaction t = response.Data.Transactions.Find((b)=>b.Date > currentTime);
-                        if (t == null) {
+                        BonusTransaction laterTransaction = response.Data.Transactions.Find((b)=>b.Date > currentTime);
+                        if (laterTransaction == null) {
                             Repository.Save<BonusTransaction>(response.Data.Transactions);
                         }
                         else

@@ -37,13 +37,13 @@ namespace GarvaVia
             get
             {
                 // _bonus must be non-null here, because Regex.Split does not accept a null input.
-                var bonusValue = System.Text.RegularExpressions.Regex.Split(_bonus, "\\s+");
-                if (bonusValue.Count() > 1)
+                var bonusParts = System.Text.RegularExpressions.Regex.Split(_bonus, "\\s+");
+                if (bonusParts.Count() > 1)
                 {
                     float fValue;
                     // float.TryParse follows the device's current culture, so the decimal
                     // separator it accepts depends on that culture.
-                    if (!float.TryParse(bonusValue[1], out fValue))
+                    if (!float.TryParse(bonusParts[1], out fValue))
                     {
                         return 0;
                     }

@@ -96,14 +96,14 @@ namespace GarvaVia
 				return card.IsPayoutAccount;
 			}).FirstOrDefault();
 			if (localCard == null) {
-				var responseServer = await GetCreditCards();
+				var serverResponse = await GetCreditCards();
 				// Success and Error are copied only on the server path. On a local hit they keep
 				// their defaults.
-				response.Success = responseServer.Success;
-				response.Error = responseServer.Error;
-				var serverCard = responseServer.Data;
-				if(serverCard != null){
-					localCard = serverCard.FindAll(card => {
+				response.Success = serverResponse.Success;
+				response.Error = serverResponse.Error;
+				var serverCards = serverResponse.Data;
+				if(serverCards != null){
+					localCard = serverCards.FindAll(card => {
 						return card.IsPayoutAccount;
 					}).FirstOrDefault();
 				}

@@ -47,10 +47,10 @@ namespace GarvaVia
                     {
                         if (LongDescription.Contains("\r\n"))
                         {
-                            var array = LongDescription.Split(new[] { "\r\n" }, StringSplitOptions.None);
-                            if (array != null && array.Length > 0)
+                            var lines = LongDescription.Split(new[] { "\r\n" }, StringSplitOptions.None);
+                            if (lines != null && lines.Length > 0)
                             {
-                                _shortDescription = array[0];
+                                _shortDescription = lines[0];
                             }
                         }
                     }
