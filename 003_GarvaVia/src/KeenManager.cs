@@ -291,15 +291,15 @@ namespace GarvaVia
 			//Member profile data
 			keen.Device = App.DeviceInfo;
 			//Time and location data
-			Keen keenData = new Keen ();
+			Keen keenObject = new Keen ();
 			// Location is attached only when both values are zero or positive, so a negative
 			// latitude or longitude omits it. The list holds Long first, then Lat, as Keen reads it.
 			if ((App.Lat >= 0) && (App.Long >= 0))
 			{
-				keenData.Location = new Location() { Coordinates = new List<double>() {App.Long, App.Lat}};
+				keenObject.Location = new Location() { Coordinates = new List<double>() {App.Long, App.Lat}};
 			}
 
-			keen.Keen = keenData;
+			keen.Keen = keenObject;
 			//User profile data
 			if(BaseApp<User>.Instance.IsRegistered){
 				keen.Member = new KeenMember (){
