@@ -61,7 +61,8 @@ namespace GarvaVia
             double timeToGo = distance / 20;
             if (timeToGo < 1)
             {
-                // Up to 0.01 h, meaning a distance of 0.2 or less, the singular "Minutt" is used.
+                // Up to 0.01f h, a float just under 0.01, the singular "Minutt" is used; a
+                // distance of exactly 0.2 already gets "Minutter".
                 if (timeToGo <= 0.01f)
                     return string.Format("{0:0.0} Minutt", timeToGo * 60 + 1);
                 else
