@@ -209,12 +209,12 @@ namespace GarvaVia
 				null,
 				null,
 				DateTime.Now,
-				new TimeSpan(0,0,0),
+				TimeSpan.Zero,
 				BehaviorType_ExitApp);
 		}
 		public void SendScreenBehavior (string screen, string item, string itemGuid, string itemName, string itemType, string behaviorType ,KeenProduct keenProduct = null, KeenStore keenStore = null)
 		{
-			SendScreenBehavior (screen, item, itemGuid, itemName, itemType, DateTime.Now, new TimeSpan(0,0,0), behaviorType, keenProduct, keenStore);
+			SendScreenBehavior (screen, item, itemGuid, itemName, itemType, DateTime.Now, TimeSpan.Zero, behaviorType, keenProduct, keenStore);
 		}
 
 		public void SendScreenBehavior (string screen, string item, string itemGuid, string itemName, string itemType,DateTime timeAccess, TimeSpan timeStay, string behaviorType ,KeenProduct keenProduct = null, KeenStore keenStore = null)
@@ -235,7 +235,7 @@ namespace GarvaVia
 						ItemGuid = itemGuid,
 						BehaviorType = behaviorType,
 						AccessTime = timeAccess.ToUniversalTime(),
-						TimeStay = timeStay.ToString($@"hh\:mm\:ss")
+						TimeStay = timeStay.ToString(@"hh\:mm\:ss")
 					};
 					SendScreenBehaviorEvent (behavior, keenProduct, keenStore);
 				} catch (Exception) {
@@ -291,15 +291,15 @@ namespace GarvaVia
 			//Member profile data
 			keen.Device = App.DeviceInfo;
 			//Time and location data
-			Keen keenData = new Keen ();
+			Keen keenObject = new Keen ();
 			// Location is attached only when both values are zero or positive, so a negative
 			// latitude or longitude omits it. The list holds Long first, then Lat, as Keen reads it.
 			if ((App.Lat >= 0) && (App.Long >= 0))
 			{
-				keenData.Location = new Location() { Coordinates = new List<double>() {App.Long, App.Lat}};
+				keenObject.Location = new Location() { Coordinates = new List<double>() {App.Long, App.Lat}};
 			}
 
-			keen.Keen = keenData;
+			keen.Keen = keenObject;
 			//User profile data
 			if(BaseApp<User>.Instance.IsRegistered){
 				keen.Member = new KeenMember (){
