@@ -22,7 +22,7 @@ namespace GarvaVia
         protected IBBLNavigationService _navigator;
         protected IDialogService _dialog;
         protected ILoadingService _loading;
-        protected IWebViewDialog acp;
+        protected IWebViewDialog _webViewDialog;
 
         #endregion
 

@@ -49,7 +49,7 @@ namespace GarvaVia.ViewModel
         public ActivateCardReadOnlyViewModel(IBBLNavigationService navigator, IDialogService dialog, ILoadingService loading, IWebViewDialog webViewDialog)
             : base(navigator, dialog, loading)
         {
-            acp = webViewDialog;
+            _webViewDialog = webViewDialog;
         }
 
         public override void SendUserBehavior(DateTime timeAccess, TimeSpan timeStay)

@@ -159,7 +159,7 @@ namespace GarvaVia.ViewModel
             _navigator = navigator;
             _dialog = dialogService;
             _loading = loading;
-            acp = webViewDialog;
+            _webViewDialog = webViewDialog;
 
             Model = new OptimizedObservableCollection<CampaignViewModel>();
             _userManager = new UserManager();
