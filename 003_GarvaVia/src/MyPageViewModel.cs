@@ -36,7 +36,7 @@ namespace GarvaVia
 
         #region Field
         private string _txtHeaderText = string.Empty;
-        private string _txtBonusCard;
+        private string _bankAccountCardNumber;
         private string _txtConfirmPassword;
         private string _txtErrorConfirmPass;
         private string _txtErrorBirthDay;
@@ -135,7 +135,7 @@ namespace GarvaVia
         {
             get
             {
-                return _oldUser; ;
+                return _oldUser;
             }
             set
             {
@@ -362,11 +362,11 @@ namespace GarvaVia
         {
             get
             {
-                return _txtBonusCard;
+                return _bankAccountCardNumber;
             }
             set
             {
-                Set<string>(() => BankAccountCardNumber, ref _txtBonusCard, value);
+                Set<string>(() => BankAccountCardNumber, ref _bankAccountCardNumber, value);
             }
         }
         /// <summary>
@@ -920,10 +920,7 @@ namespace GarvaVia
         }
 
 
-        /// <summary>
-        /// The parameter hides the _userManager field.
-        /// </summary>
-        private async Task UpdateUserProfile(UserManager _userManager)
+        private async Task UpdateUserProfile(UserManager userManager)
         {
             if (Model == null)
             {
@@ -974,7 +971,7 @@ namespace GarvaVia
                 IxvitoInsuranceContact = Model.IxvitoInsuranceContact.HasValue ? Model.IxvitoInsuranceContact.Value : false,
                 BirthYearResidents = Model.NewBirthYearResidents,
             };
-            UpdateProfileResponse response = await _userManager.UpdateUserProfile(request);
+            UpdateProfileResponse response = await userManager.UpdateUserProfile(request);
             if (IsSessionKeyNotCorrect(response)) { return; }
 
             if (response.Success)
@@ -1213,39 +1210,39 @@ namespace GarvaVia
         {
             if (Model == null)
                 return false;
-            bool flag = true;
+            bool isValid = true;
             // Password rules apply only when the password changed or a confirmation was typed.
             if (Model.Password != OldUser.Password || !string.IsNullOrEmpty(ConfirmPassword))
             {
                 if (Model.Password != ConfirmPassword)
                 {
-                    flag = false;
+                    isValid = false;
                     ErrorConfirmPassword = AppResources.ErrorConfirmPassword;
                 }
                 else if (!string.IsNullOrEmpty(ConfirmPassword))
                 {
                     if (!ValidateUtil.IsValidPassword(Model.Password))
                     {
-                        flag = false;
+                        isValid = false;
                         ErrorConfirmPassword = AppResources.LabelPasswordLengthRequirement;
                     }
                 }
             }
             if (!ValidateUtil.IsEmail(Model.Email))
             {
-                flag = false;
+                isValid = false;
                 ErrorUser.Email = AppResources.LabelUsernameNotValid;
             }
             if (!string.IsNullOrEmpty(BankAccountCardNumber) && !ValidateUtil.IsCardNumber(BankAccountCardNumber))
             {
-                flag = false;
+                isValid = false;
                 ErrorUser.BankAccountForBonus = AppResources.ErrorInvalidCreditCard;
             }
 
             // Validation create/delete bank account
             if (string.IsNullOrEmpty(BankAccountCardNumber) && !string.IsNullOrEmpty(_existingCardNumber))
             {
-                flag = false;
+                isValid = false;
                 Dialog.ShowMessage(AppResources.CannotDeleteFirstItem, AppResources.ErrorLabel);
                 this.BankAccountCardNumber = _existingCardNumber;
                 return false;
@@ -1272,17 +1269,17 @@ namespace GarvaVia
             }))
             {
                 ErrorUser.BankAccountForBonus = AppResources.ErrorSameBankAccountNumber;
-                flag = false;
+                isValid = false;
             }
             // Validation years of birth of residents
             foreach (ResidentBirthDateViewModel item in ListAntalViewModel)
             {
                 if (!item.IsValidYear())
                 {
-                    flag = false;
+                    isValid = false;
                 }
             }
-            return flag;
+            return isValid;
         }
         /// <summary>
         /// Reset Error
