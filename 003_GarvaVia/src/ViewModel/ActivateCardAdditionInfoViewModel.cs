@@ -169,9 +169,9 @@ namespace GarvaVia.ViewModel
 					// false and nothing happens.
 					if (residentsCount > ListBirthYearResidentModel?.Count) {
 						var listResidentModels = new List<ResidentBirthDateViewModel>();
-						var listResidents = residentsCount - ListBirthYearResidentModel.Count;
+						var rowsToAdd = residentsCount - ListBirthYearResidentModel.Count;
 
-						for (var i = 0; i < listResidents; i++) {
+						for (var i = 0; i < rowsToAdd; i++) {
 
 							var newResidentModel = new ResidentBirthDateViewModel(new BirthYearResident() { IncreaseId = ListBirthYearResidentModel.Count + i + 1 }, this) {
 								Index = ListBirthYearResidentModel.Count + i,
@@ -201,10 +201,10 @@ namespace GarvaVia.ViewModel
 					// RemoveRange starts at index residentsCount, so the first rows are kept,
 					// including the member's own row at index 0.
 					if (residentsCount < ListBirthYearResidentModel?.Count) {
-						var listResidents = ListBirthYearResidentModel.Count - residentsCount;
+						var rowsToRemove = ListBirthYearResidentModel.Count - residentsCount;
 
 						ResetErrorListAntall();
-						ListBirthYearResidentModel.RemoveRange(residentsCount, listResidents);
+						ListBirthYearResidentModel.RemoveRange(residentsCount, rowsToRemove);
 					}
 
 					// Row 0 is always re-synced with the profile birth year. Without one, it is

@@ -28,7 +28,7 @@ namespace GarvaVia.ViewModel
 		private RelayCommand<CreditCardItemViewModel> _checkCardValidateCommand;
 		private RelayCommand<CreditCardItemViewModel> _deleteCreditCardCommand;
 		private string _returnPageKey = string.Empty;
-		private bool _isShowBtnRegLater;
+		private bool _isDisableButton;
 		private bool _isValidate;
 
         public RangeUpdateCollection<CreditCardItemViewModel> ListCreditCardViewModel { get; set; }
@@ -46,10 +46,10 @@ namespace GarvaVia.ViewModel
         /// </summary>
         public bool IsDisableButton
         {
-            get { return _isShowBtnRegLater; }
+            get { return _isDisableButton; }
             set
             {
-                Set (() => IsDisableButton, ref _isShowBtnRegLater, value);
+                Set (() => IsDisableButton, ref _isDisableButton, value);
             }
         }
 
@@ -152,7 +152,7 @@ namespace GarvaVia.ViewModel
                     }
                     // Entries to drop are collected first and removed in a second loop, so the
                     // collection is not changed while it is being enumerated.
-                    List<CreditCardItemViewModel> tmpRemoveCard = new List<CreditCardItemViewModel>();
+                    List<CreditCardItemViewModel> cardsToRemove = new List<CreditCardItemViewModel>();
                     //remove empty card with no payed
                     foreach (var card in this.ListCreditCardViewModel)
                     {
@@ -160,10 +160,10 @@ namespace GarvaVia.ViewModel
                         // entry stays and is sent.
                         if (!card.IsPayoutAccount && string.IsNullOrEmpty(card.CardNumber))
                         {
-                            tmpRemoveCard.Add(card);
+                            cardsToRemove.Add(card);
                         }
                     }
-                    foreach (var card in tmpRemoveCard)
+                    foreach (var card in cardsToRemove)
                     {
                         ListCreditCardViewModel.Remove(card);
                     }
@@ -324,33 +324,33 @@ namespace GarvaVia.ViewModel
                 _loading.Hide();
                 return;
             }
-            var lists =  response.Data;
-            while (lists.Count < 1)
+            var cards = response.Data;
+            while (cards.Count < 1)
             {
-                CreditCard model = new CreditCard() { IsPayoutAccount = lists.Count == 0};
-                lists.Add(model);
+                CreditCard model = new CreditCard() { IsPayoutAccount = cards.Count == 0};
+                cards.Add(model);
             }
             // Reshapes the list to the server count. Surplus items are removed, kept items get the
             // server models by position, and extra server cards get new items. Example: 3 items
             // and 5 server cards give 3 reused items plus 2 new ones.
-            if (lists.Count < ListCreditCardViewModel.Count )
+            if (cards.Count < ListCreditCardViewModel.Count )
             {
-                ListCreditCardViewModel.RemoveRange(lists.Count, ListCreditCardViewModel.Count - lists.Count);
+                ListCreditCardViewModel.RemoveRange(cards.Count, ListCreditCardViewModel.Count - cards.Count);
             }
             for (var i = 0; i < ListCreditCardViewModel.Count ; i++)
                 {
-                    ListCreditCardViewModel[i].Model = lists[i];
+                    ListCreditCardViewModel[i].Model = cards[i];
                     // Runs after the new Model is set, so the cancel acts on the server data.
                     ListCreditCardViewModel[i].CancelCommand.Execute(null);
                 }
-            if (lists.Count > ListCreditCardViewModel.Count)
+            if (cards.Count > ListCreditCardViewModel.Count)
             {
-                var sideModels = new List<CreditCardItemViewModel>();
-                for (var i = ListCreditCardViewModel.Count; i < lists.Count; i++)
+                var newItems = new List<CreditCardItemViewModel>();
+                for (var i = ListCreditCardViewModel.Count; i < cards.Count; i++)
                 {
-                    sideModels.Add(new CreditCardItemViewModel() { Model = lists[i], Mode = FormMode.Edit, IsNew = false, ParentViewModel = this });
+                    newItems.Add(new CreditCardItemViewModel() { Model = cards[i], Mode = FormMode.Edit, IsNew = false, ParentViewModel = this });
                 }
-                ListCreditCardViewModel.AddRange(sideModels);
+                ListCreditCardViewModel.AddRange(newItems);
             }
             _loading.Hide();
         }
@@ -395,10 +395,10 @@ namespace GarvaVia.ViewModel
             {
                 ListCreditCardViewModel.RemoveRange(0, ListCreditCardViewModel.Count);
             }
-            var array = new List<CreditCardItemViewModel>() {
+            var items = new List<CreditCardItemViewModel>() {
                 new CreditCardItemViewModel(){Model= new CreditCard(){IsPayoutAccount = true}, Mode = FormMode.Edit , IsNew = true, ParentViewModel = this}
             };
-            ListCreditCardViewModel.AddRange(array);
+            ListCreditCardViewModel.AddRange(items);
         }
 
         public override void SendUserBehavior(DateTime timeAccess, TimeSpan timeStay)
