@@ -277,7 +277,7 @@ namespace GarvaVia.ViewModel
         /// </summary>
         private UpdateProfileRequest CreateUpdateProfileRequest()
         {
-            var data = new UpdateProfileRequest
+            return new UpdateProfileRequest
             {
                 UTBAccountForBonus = Model.BankAccountCardNumber,
                 BirthDate = Model.DateOfBirth,
@@ -300,7 +300,6 @@ namespace GarvaVia.ViewModel
                 BirthYearResidents = this.Model.NewBirthYearResidents,
                 CarsInHousehold = (Model.CarsInHouseHold < 0) ? (int?)null : Model.CarsInHouseHold,
             };
-            return data;
         }
 	}
 }

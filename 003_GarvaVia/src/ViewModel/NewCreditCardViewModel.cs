@@ -71,9 +71,9 @@ namespace GarvaVia.ViewModel
             _loading.Show();
 
             var user = BaseApp<User>.Instance.User;
-            string houseBoxNumber = user.MemberShipCardNumber;
+            string membershipCardNumber = user.MemberShipCardNumber;
 
-            var response = await CreditCardManager.GetStoreboxCreditCards(houseBoxNumber);
+            var response = await CreditCardManager.GetStoreboxCreditCards(membershipCardNumber);
 
             if (response.Success)
             {
@@ -124,10 +124,10 @@ namespace GarvaVia.ViewModel
             Initialize();
         }
 
-        public NewCreditCardItemViewModel(StoreboxCreditCard model, NewCreditCardViewModel par)
+        public NewCreditCardItemViewModel(StoreboxCreditCard model, NewCreditCardViewModel parent)
             : base(model)
         {
-            this.ParentViewModel = par;
+            this.ParentViewModel = parent;
             Initialize();
         }
 

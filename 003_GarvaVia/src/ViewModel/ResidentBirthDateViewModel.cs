@@ -15,7 +15,7 @@ namespace GarvaVia.ViewModel
 		private string _error = string.Empty;
 		private string _year;
 		private bool _isNew;
-		private bool _isDiabled;
+		private bool _isDisabled;
 		private RelayCommand _clearErrorCommand;
 		private RelayCommand _deleteCommand;
 		private RelayCommand _initCommand;
@@ -89,7 +89,7 @@ namespace GarvaVia.ViewModel
 		{
 			get
 			{
-				return this._isDiabled;
+				return this._isDisabled;
 			}
 			set
 			{
@@ -99,7 +99,7 @@ namespace GarvaVia.ViewModel
 					Mode = FormMode.View;
 				}
 
-				base.Set<bool>(()=>IsDisabled, ref this._isDiabled, value);
+				base.Set<bool>(()=>IsDisabled, ref this._isDisabled, value);
 			}
 		}
 		public bool Removable
@@ -107,7 +107,7 @@ namespace GarvaVia.ViewModel
 			get
 			{
 				// Only rows with an index of 11 or higher can be removed.
-				return Index >= 11;
+				return Index >= Configs.AntallListCount;
 			}
 		}
 		public RelayCommand ClearErrorCommand
@@ -170,9 +170,9 @@ namespace GarvaVia.ViewModel
 			Model = item;
 		}
 
-		public ResidentBirthDateViewModel (BirthYearResident model, IBirthYearResidentParent par): base(model)
+		public ResidentBirthDateViewModel (BirthYearResident model, IBirthYearResidentParent parent): base(model)
 		{
-            ParentViewModel = par;
+            ParentViewModel = parent;
 		}
 
 		/// <summary>
