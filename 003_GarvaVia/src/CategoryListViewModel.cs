@@ -54,9 +54,9 @@ namespace GarvaVia
             {
                 // Products without a CreatedDate count as DateTime.MinValue. With no products, the
                 // local date equals the server date, so nothing is deleted.
-                var maxProductDate = Model.Select(d => d.Model.CreatedDate.GetValueOrDefault());
-                var newestProductLocal = (maxProductDate != null && maxProductDate.Count() > 0) ?
-                     maxProductDate.Max() :
+                var productDates = Model.Select(d => d.Model.CreatedDate.GetValueOrDefault());
+                var newestProductLocal = (productDates != null && productDates.Count() > 0) ?
+                     productDates.Max() :
                      _newestProductOnServer;
 
                 // Local products are deleted before LoadProductsCommand runs, so the reload reads

@@ -40,7 +40,7 @@ namespace GarvaVia
         /// </summary>
         public ChainListWithoutLocationPickerViewModel()
         {
-            _navigator = ServiceLocator.Current.GetInstance<IBBLNavigationService>(); ;
+            _navigator = ServiceLocator.Current.GetInstance<IBBLNavigationService>();
             _loading = ServiceLocator.Current.GetInstance<ILoadingService>();
         }
         [PreferredConstructor]
@@ -79,9 +79,9 @@ namespace GarvaVia
             TextHeader = AppResources.Offer;
             if (Model != null)
             {
-                var p = from d in Model select d.Model.CreatedDate.GetValueOrDefault();
-                var _newestProductLocal = (p != null && p.Count() > 0) ? p.Max() : _newestProductOnServer;
-                if (_newestProductOnServer > _newestProductLocal)
+                var productDates = from d in Model select d.Model.CreatedDate.GetValueOrDefault();
+                var newestProductLocal = (productDates != null && productDates.Count() > 0) ? productDates.Max() : _newestProductOnServer;
+                if (_newestProductOnServer > newestProductLocal)
                 {
                     ProductManager.DeleteAllProducts();
                     Model.Clear();
@@ -116,11 +116,7 @@ namespace GarvaVia
                    List<ProductItem> localList = LoadProducts();
                    // Local products are shown first so the list is filled while the server request
                    // runs. A successful response then replaces them entirely.
-                   Model.Reset(localList.Select(m =>
-                   {
-                       var pvm = new ProductViewModel(m);
-                       return pvm;
-                   }));
+                   Model.Reset(localList.Select(m => new ProductViewModel(m)));
 
                    // The page is derived from the local count with a page size of 10000. For
                    // example, 0 or 9,999 local items give page 1, and 10,000 give page 2.
@@ -131,11 +127,7 @@ namespace GarvaVia
                     if (products.Success)
                     {
                         var productList = products.Data.Products ?? new List<ProductItem>();
-                        Model.Reset(productList.Select(m =>
-                        {
-                            var pvm = new ProductViewModel(m);
-                            return pvm;
-                        }));
+                        Model.Reset(productList.Select(m => new ProductViewModel(m)));
                     }
                 });
             }
@@ -253,11 +245,7 @@ namespace GarvaVia
                        else
                        {
                            var chainVM = new ChainDetailsViewModel(Chains[chainIndex].Model);
-                           chainVM.Stores = new OptimizedObservableCollection<StoreViewModel>(stores.Select(i =>
-                           {
-                               var vm = new StoreViewModel(i);
-                               return vm;
-                           }));
+                           chainVM.Stores = new OptimizedObservableCollection<StoreViewModel>(stores.Select(i => new StoreViewModel(i)));
                            targetScreen = "ChainDetail";
                            param = chainVM;
                        }
@@ -323,34 +311,34 @@ namespace GarvaVia
         /// </summary>
         protected void ResetStores(List<Store> storeItems)
         {
-            List<StoreViewModel> _list = new List<StoreViewModel>();
+            List<StoreViewModel> storeVMs = new List<StoreViewModel>();
             StoreViewModel vm = null;
             if (storeItems != null && storeItems.Count > 0)
             {
                 foreach (var item in storeItems)
                 {
                     vm = new StoreViewModel(item);
-                    _list.Add(vm);
+                    storeVMs.Add(vm);
                 }
             }
-            Stores.Reset(_list);
+            Stores.Reset(storeVMs);
         }
         /// <summary>
         /// Null or empty input clears Chains.
         /// </summary>
         protected void ResetChains(List<Chain> chainItems)
         {
-            List<ChainViewModel> _list = new List<ChainViewModel>();
+            List<ChainViewModel> chainVMs = new List<ChainViewModel>();
             if (chainItems != null && chainItems.Count > 0)
             {
                 ChainViewModel vm = null;
                 foreach (var item in chainItems)
                 {
                     vm = new ChainViewModel(item);
-                    _list.Add(vm);
+                    chainVMs.Add(vm);
                 }
             }
-            Chains.Reset(_list);
+            Chains.Reset(chainVMs);
         }
 
     }

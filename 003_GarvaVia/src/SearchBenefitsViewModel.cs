@@ -70,21 +70,21 @@ namespace GarvaVia
 
                         list = _storeManager.GetChainsFromLocal("");
                     }
-                    List<ChainViewModel> _list = new List<ChainViewModel>();
+                    List<ChainViewModel> chainVMs = new List<ChainViewModel>();
                     if (list != null && list.Count > 0)
                     {
                         ChainViewModel vm = null;
                         foreach (var item in list)
                         {
                             vm = new ChainViewModel(item);
-                            _list.Add(vm);
+                            chainVMs.Add(vm);
                         }
                     }
 
 
                     // The unfiltered list is kept so each search filters the full set, not the
                     // previous result. CurrentList starts as the same instance.
-                    sourceList = _list;
+                    sourceList = chainVMs;
                     CurrentList = sourceList;
 
                 });
@@ -117,20 +117,16 @@ namespace GarvaVia
                 return DoCommand(ref _showChainDetailCommand, chainIndex =>
                 {
 
-                    StoreManager strMgr = new StoreManager();
+                    StoreManager storeManager = new StoreManager();
 
                     // chainIndex indexes the filtered CurrentList, not sourceList.
                     int chainId = CurrentList[chainIndex].Model.ChainId;
                     // Only cached stores are used here, with no server fallback.
-                    List<Store> stores = strMgr.GetChainStoresFromCached(chainId);
+                    List<Store> stores = storeManager.GetChainStoresFromCached(chainId);
 
-                    ChainDetailsViewModel chainModels = new ChainDetailsViewModel(CurrentList[chainIndex].Model);
-                    chainModels.Stores = new Helpers.OptimizedObservableCollection<StoreViewModel>(stores.Select(i =>
-                    {
-                        var vm = new StoreViewModel(i);
-                        return vm;
-                    }));
-                    Navigator.NavigateTo("ChainDetail", chainModels);
+                    ChainDetailsViewModel chainDetail = new ChainDetailsViewModel(CurrentList[chainIndex].Model);
+                    chainDetail.Stores = new Helpers.OptimizedObservableCollection<StoreViewModel>(stores.Select(i => new StoreViewModel(i)));
+                    Navigator.NavigateTo("ChainDetail", chainDetail);
 
                 });
             }
