@@ -636,14 +636,14 @@ namespace GarvaVia
                     return targetStores.Exists(s => s.StoreId == p.Model.RelatedStoreIds[0]);
 
                 //INFO: Product is related to several stores
-                var pspStores = from c1 in targetStores
-                                join c2 in p.Model.RelatedStoreIds on c1.StoreId equals c2
-                                select new { store = c1, line = c2 };
+                var relatedStores = from store in targetStores
+                                    join storeId in p.Model.RelatedStoreIds on store.StoreId equals storeId
+                                    select new { store, storeId };
 
-                if (pspStores == null)
+                if (relatedStores == null)
                     return false;
 
-                return pspStores.Count() > 0;
+                return relatedStores.Count() > 0;
             }));
         }
 

@@ -163,9 +163,8 @@ namespace GarvaVia
         {
             get
             {
-                // A non-zero LocationService shows no distance, but the closest store is still
-                // loaded.
-                if (App.LocationService != 0)
+                // Without GPS no distance is shown, but the closest store is still loaded.
+                if (App.LocationService != LocationService.GPS)
                 {
                     this.LoadClosestStore();
                     return string.Empty;
@@ -219,14 +218,14 @@ namespace GarvaVia
         /// </summary>
         private double RoundDistance(double distance)
         {
-            double d = 0;
+            double rounded = 0;
             if (distance < 10)
-                d = System.Math.Round(distance, 2);
+                rounded = System.Math.Round(distance, 2);
             else if (distance >= 10 && distance < 100)
-                d = System.Math.Round(distance, 1);
+                rounded = System.Math.Round(distance, 1);
             else
-                d = System.Math.Ceiling(distance);
-            return d;
+                rounded = System.Math.Ceiling(distance);
+            return rounded;
         }
 
         /// <summary>
