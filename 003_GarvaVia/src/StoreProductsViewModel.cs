@@ -120,20 +120,20 @@ namespace GarvaVia
                     {
                         var stores = new OptimizedObservableCollection<StoreViewModel>();
 
-                        List<Store> rs = null;
+                        List<Store> storesAround = null;
                         // A zero latitude or longitude counts as no known position, and the fixed
                         // coordinates below are used instead.
                         if(App.Lat!=0 && App.Long!=0)
                         {
-                            rs = StoreFactory.GetStoresAround(App.Lat, App.Long);
+                            storesAround = StoreFactory.GetStoresAround(App.Lat, App.Long);
                         }
                         else
                         {
-                            rs = StoreFactory.GetStoresAround(59.9134330749511719, 10.7500524520873996);
+                            storesAround = StoreFactory.GetStoresAround(59.9134330749511719, 10.7500524520873996);
                         }
                         
 
-                        foreach (Store s in rs)
+                        foreach (Store s in storesAround)
                         {
                             stores.Add(new StoreViewModel(s));
                         }
@@ -141,7 +141,7 @@ namespace GarvaVia
                         // An empty result leaves Stores as it was. An existing collection is
                         // refilled in place because Stores raises no change notification, so
                         // replacing it after binding would go unseen.
-                        if (rs.Count > 0)
+                        if (storesAround.Count > 0)
                         {
                             if (Stores != null)
                             {
@@ -231,11 +231,11 @@ namespace GarvaVia
                 {
                     // The details screen gets a copy of the whole list plus the tapped index, so
                     // it can page between products.
-                    var productDeatilsViewmodel = new ProductDetailsViewModel(this.Navigator);
-                    productDeatilsViewmodel.CategoryId = this.CategoryId;
-                    productDeatilsViewmodel.BuildModel(Model.ToList());
-                    productDeatilsViewmodel.CurrentProductIndex = productIndex;
-                    this.Navigator.NavigateTo("ProductDetail", productDeatilsViewmodel);
+                    var productDetailsViewModel = new ProductDetailsViewModel(this.Navigator);
+                    productDetailsViewModel.CategoryId = this.CategoryId;
+                    productDetailsViewModel.BuildModel(Model.ToList());
+                    productDetailsViewModel.CurrentProductIndex = productIndex;
+                    this.Navigator.NavigateTo("ProductDetail", productDetailsViewModel);
                 });
             }
         }
@@ -314,23 +314,23 @@ namespace GarvaVia
                     {
                         if (responseModel.Data.Count > 0)
                         {
-                            var chains = responseModel.Data;
+                            var stores = responseModel.Data;
 
-                            if (chains != null)
+                            if (stores != null)
                             {
                                 // Keeps only the first store of each chain, so every chain appears
                                 // once in Stores.
-                                chains = responseModel.Data.GroupBy(i => i.ChainId).Select(i => i.FirstOrDefault()).ToList();
+                                stores = responseModel.Data.GroupBy(i => i.ChainId).Select(i => i.FirstOrDefault()).ToList();
                             }
 
                             if (this.Stores == null)
                             {
                                 this.Stores = new OptimizedObservableCollection<StoreViewModel>();
                             }
-                            foreach (var chain in chains)
+                            foreach (var store in stores)
                             {
-                                var store = new StoreViewModel(chain);
-                                this.Stores.Add(store);
+                                var storeVM = new StoreViewModel(store);
+                                this.Stores.Add(storeVM);
                             }
                         }
                     }
