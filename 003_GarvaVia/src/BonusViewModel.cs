@@ -168,7 +168,7 @@ namespace GarvaVia
                             // card the member is offered the bank account page instead.
                             if (creditCardResponse.Data == null)
                             {
-                                await PayoutCreditCardIsEmtpy(AppResources.ErrorCreditCardEmpty);
+                                await PayoutCreditCardIsEmpty(AppResources.ErrorCreditCardEmpty);
                                 return;
                             }
                             await Dialog.ShowMessage(String.Format(AppResources.CashBonusConfirm, 
@@ -318,7 +318,7 @@ namespace GarvaVia
 
 		public BonusViewModel(IBBLNavigationService navigator, IDialogService dialogService, ILoadingService loading) : base(navigator, dialogService, loading) { }
 
-		async Task PayoutCreditCardIsEmtpy(string message)
+		async Task PayoutCreditCardIsEmpty(string message)
 		{
 			_loading.Hide();
 			await Dialog.ShowMessage(message, AppResources.LabelNotice, AppResources.RegisterNow, AppResources.RegisterLater,

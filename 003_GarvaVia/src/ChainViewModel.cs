@@ -30,8 +30,8 @@ namespace GarvaVia
         /// <summary>
         /// Resolves the navigator itself, because the chain list builds these in a loop.
         /// </summary>
-        public ChainViewModel(Chain store)
-            : base(store)
+        public ChainViewModel(Chain chain)
+            : base(chain)
         {
             _navigator = ServiceLocator.Current.GetInstance<IBBLNavigationService>();
         }

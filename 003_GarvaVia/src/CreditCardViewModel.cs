@@ -278,7 +278,7 @@ namespace GarvaVia
             if (local.Count <= 0)
             {
                 
-                await Dialog.ShowMessage(AppResources.ErrorLoadBankAccount, AppResources.ErrorLabel, AppResources.ButtonRetry, AppResources.Back, (rs) => { if (rs) { InitCommand.Execute(null); } else { BackCommand.Execute(null); } });
+                await Dialog.ShowMessage(AppResources.ErrorLoadBankAccount, AppResources.ErrorLabel, AppResources.ButtonRetry, AppResources.Back, (retry) => { if (retry) { InitCommand.Execute(null); } else { BackCommand.Execute(null); } });
             }
             else
             {
@@ -737,16 +737,16 @@ namespace GarvaVia
                     }
                     // If no card differs from its stored value, the save becomes a cancel and
                     // nothing is sent to the server.
-                    bool hasNew = false;
+                    bool hasChanged = false;
                     foreach (CreditCardItemViewModel item in Model)
                     {
                         if (item.IsChangedCard())
                         {
-                            hasNew = true;
+                            hasChanged = true;
                             break;
                         }
                     }
-                    if (hasNew == false)
+                    if (hasChanged == false)
                     {
                         _loading.Hide();
                         _mustEdit = false;

@@ -58,8 +58,8 @@ namespace GarvaVia
                     _loading.Show();
                     // Clears the previous error so a retry starts with an empty message.
                     ErrorInfo = "";
-                    UserManager am = new UserManager();
-                    ForgotPasswordResponse response = await am.ForgotPassword(UserName);
+                    UserManager userManager = new UserManager();
+                    ForgotPasswordResponse response = await userManager.ForgotPassword(UserName);
                     if (IsSessionKeyNotCorrect(response))
                     {
                         return;
@@ -113,7 +113,6 @@ namespace GarvaVia
         /// </summary>
         private bool ValidateField()
         {
-            var check = true;
             if (String.IsNullOrEmpty(UserName))
             {
                 ErrorInfo = Resources.AppResources.LabelPutYourEmail;
@@ -125,7 +124,7 @@ namespace GarvaVia
                 return false;
             }
 
-            return check;
+            return true;
         }
     }
 }

@@ -76,8 +76,7 @@ namespace GarvaVia
             if (!string.IsNullOrEmpty(uri))
             {
                 // Any other non-empty uri is taken as a category id for the category list.
-                var categoryIdString = uri;
-                Navigator.NavigateTo("CategoryList", categoryIdString);
+                Navigator.NavigateTo("CategoryList", uri);
             }
         }
         #endregion

@@ -70,11 +70,11 @@ namespace GarvaVia
                 // The parameter is an index into Model, not a chain id. It must lie within the
                 // current list. Model is read again after the await, so a reset in between can
                 // change which row's receipt text is shown.
-                return this.DoCommand(ref _buttonClickCommand, async (order) =>
+                return this.DoCommand(ref _buttonClickCommand, async (rowIndex) =>
                 {
                     var response = await this.UserManager.RequestContact(new RequestContactRequest()
                     {
-                        ChainId = Model[order].ChainId
+                        ChainId = Model[rowIndex].ChainId
                     });
 
                     // When the session key check fails, this command shows nothing further.
@@ -85,7 +85,7 @@ namespace GarvaVia
 
                     if (response.Success)
                     {
-                        await Dialog.ShowMessage(Model[order].ReceiptText, AppResources.LabelNotice);
+                        await Dialog.ShowMessage(Model[rowIndex].ReceiptText, AppResources.LabelNotice);
                     }
                     else
                     {

@@ -50,7 +50,7 @@ namespace GarvaVia.ViewModel.SubViewModels
             user.NewBirthYearResidents.RemoveAll(i => i.Year == 0);
             // Residents is the count of years left after the removal. Six fields with two filled
             // send "2". A negative car count is sent as null.
-            var rs = new UpdateProfileRequest
+            var request = new UpdateProfileRequest
             {
                 UTBAccountForBonus = user.BankAccountCardNumber,
                 BirthDate = user.DateOfBirth,
@@ -73,7 +73,7 @@ namespace GarvaVia.ViewModel.SubViewModels
                 IxvitoInsuranceContact = user.IxvitoInsuranceContact.HasValue ? user.IxvitoInsuranceContact.Value : false,
                 BirthYearResidents = user.NewBirthYearResidents
             };
-            var response = await _userManager.UpdateUserProfile(rs);
+            var response = await _userManager.UpdateUserProfile(request);
 
             if (IsSessionKeyNotCorrect(response))
             {
