@@ -64,15 +64,15 @@ namespace GarvaVia
             // The page name must sit between "=" and "&". It is compared with lower-case names, so
             // links must use lower case.
             var stringMatch = new Regex(@"=\w+&").Match(campaign.Link);
-            string stringPart = stringMatch.Success
+            string pageName = stringMatch.Success
                 ? stringMatch.Value.Replace("=", String.Empty).Replace("&", String.Empty)
                 : string.Empty;
 
             // Page names the navigator does not know are ignored silently.
-            if (!navigator.ContainsKey(stringPart))
+            if (!navigator.ContainsKey(pageName))
                 return;
             int navigateId = 0;
-		    if (stringPart == ("StoreDetail".ToLower()) && int.TryParse(id, out navigateId))
+		    if (pageName == ("StoreDetail".ToLower()) && int.TryParse(id, out navigateId))
 		    {
 		        var manager = new StoreManager();
 		        var store = manager.GetStoreFromLocal(navigateId);
@@ -90,7 +90,7 @@ namespace GarvaVia
 		            }
 		        }
 		    }
-		    else if (stringPart == ("ChainDetail".ToLower()) && int.TryParse(id, out navigateId))
+		    else if (pageName == ("ChainDetail".ToLower()) && int.TryParse(id, out navigateId))
 		    {
 		        var manager = new StoreManager();
 		        var chain = manager.GetChainFromLocal(navigateId);
@@ -116,13 +116,13 @@ namespace GarvaVia
                     {
                         // True for every page except mypage, which gets false as its parameter
                         // below.
-                        if (stringPart != ("MyPage".ToLower()) && stringPart != "Bonus".ToLower() || stringPart == "Bonus".ToLower())
+                        if (pageName != ("MyPage".ToLower()) && pageName != "Bonus".ToLower() || pageName == "Bonus".ToLower())
                         {
-                            navigator.NavigateTo(stringPart);
+                            navigator.NavigateTo(pageName);
                         }
-                        else if (stringPart == ("MyPage".ToLower()))
+                        else if (pageName == ("MyPage".ToLower()))
                         {
-                            navigator.NavigateTo(stringPart, false);
+                            navigator.NavigateTo(pageName, false);
                         }
                     }
                 }
@@ -134,7 +134,7 @@ namespace GarvaVia
                         ProductId = id,
                         ShowOnlyOneProduct = true
                     };
-                    navigator.NavigateTo(stringPart, productDetailsParam);
+                    navigator.NavigateTo(pageName, productDetailsParam);
                 }
             }
         }
